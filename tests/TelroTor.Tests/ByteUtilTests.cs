@@ -1,0 +1,10 @@
+using System;
+using TelroTor.Util;
+using Xunit;
+
+namespace TelroTor.Tests
+{
+    public class ByteUtilTests
+    {
+    }
+}
