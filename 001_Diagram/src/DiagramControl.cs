@@ -1246,6 +1246,7 @@ namespace Diagram
         public int MaxData
         {
             get { return this.maxData; }
+            set { this.maxData = value; }
         }
         
         public int InitData
@@ -1257,6 +1258,7 @@ namespace Diagram
         public int GraphCount
         {
             get { return this.graphCount; }
+            set { this.graphCount = value; }
         }
 
         public ScaleMode XScaleMode

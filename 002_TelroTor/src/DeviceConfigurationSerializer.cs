@@ -2,7 +2,6 @@ using System;
 using NLog;
 using System.IO;
 using System.Globalization;
-using TelroTor.Comm;
 using TelroTor.Util;
 using System.Threading;
 

@@ -1,11 +1,6 @@
 namespace TelroTor
 {
     /// <summary>
-    /// Should always correspond to SerialMath.proto.DataSource
-    /// </summary>
-    public enum Source { TAmbient, TObject1, TObject2, TPeak, TSkin, TFilter, TChip, TVariable, Fixed1, Fixed2, Attenuation }
-
-    /// <summary>
     /// Extension methods, so callers write source.GetUnit() or function.IsInput().
     /// </summary>
     internal static class Enums {

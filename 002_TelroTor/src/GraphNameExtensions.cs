@@ -13,7 +13,7 @@ namespace TelroTor
         /// </summary>
         public static GraphName GetGraphName(string localizedName)
         {
-            GraphName graphName = GraphName.Output;
+            GraphName graphName = GraphName.TProc;
 
             if (GetGraphName(localizedName, out graphName))
                 return graphName;

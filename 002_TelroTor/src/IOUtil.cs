@@ -217,6 +217,7 @@ namespace TelroTor
         mA,
         mV,
         V,
+        CelsiusHysteresis,
     }
     #region Enums from EEPROM
     [System.ComponentModel.TypeConverter(typeof(LocalizedEnumConverter))]

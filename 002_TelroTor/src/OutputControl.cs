@@ -93,7 +93,7 @@ namespace TelroTor
             // throws.
             switch (ModeComboBox.SelectedIndex)
             {
-                case (int)OutputMode.Inactive:
+                case (int)OutputMode.Off:
                     {
                         alarmOutputControl.Visible = false;
                         analogOutputControl.Visible = false;
