@@ -313,6 +313,7 @@ namespace Diagram
                 paintLock = true;
                 paintLock2 = true;
                 this.InitializeComponent();
+                this.rm = new ResourceManager( typeof( DiagramControl ) );
                 this.DoubleBuffered = true;
 
                 //Initalisiert die Variablen
@@ -1246,6 +1247,7 @@ namespace Diagram
         public int MaxData
         {
             get { return this.maxData; }
+            set { this.maxData = value; }
         }
         
         public int InitData
@@ -1257,6 +1259,19 @@ namespace Diagram
         public int GraphCount
         {
             get { return this.graphCount; }
+            // A new count gives every graph default properties, an empty track and the default
+            // paint order. Stored data is dropped.
+            set {
+                this.graphCount = value;
+                this.graphProperties = new GraphProperties[value];
+                this.paintOrder = new int[value];
+                for( int i = 0; i < value; i++ ) {
+                    this.graphProperties[i] = new GraphProperties();
+                    this.paintOrder[i] = i;
+                }
+                this.ClearData();
+                this.DiagramResize();
+            }
         }
 
         public ScaleMode XScaleMode
