@@ -348,13 +348,13 @@ namespace TelroTor {
             diagramControl1.InitData = 0;
             diagramControl1.MaxData = state.Preferences.MaxDataPoints;
             diagramControl1.XConstDiff = false;
-            diagramControl1.YScaleMode = Diagram.ScaleMode.SNAP;
-            diagramControl1.Y2ScaleMode = Diagram.ScaleMode.SNAP;
+            diagramControl1.YScaleMode = Diagram.ScaleMode.Local;
+            diagramControl1.Y2ScaleMode = Diagram.ScaleMode.Local;
             diagramControl1.XResolution = state.Preferences.DiagramResolution;
             diagramControl1.YResolution = 0.1;
             diagramControl1.Y2Resolution = 0.1;
             diagramControl1.MemMode = state.Preferences.MemoryMode;
-            diagramControl1.Clear(0.0, 10, ScaleMode.AUTO);
+            diagramControl1.Clear(0.0, 10, ScaleMode.Local);
             diagramControl1.InitialTime = 10;
             diagramControl1.VisibleXScaling = true;
             diagramControl1.OnBufferFull += Diagram_OnBufferFull;
@@ -1574,7 +1574,7 @@ namespace TelroTor {
             this.diagramControl1.InitData = 0;
             this.diagramControl1.InitialTime = 0D;
             this.diagramControl1.MaxData = 0;
-            this.diagramControl1.MemMode = Diagram.MemoryMode.NONE;
+            this.diagramControl1.MemMode = Diagram.MemoryMode.Continue;
             this.diagramControl1.Name = "diagramControl1";
             this.diagramControl1.PrimaryAxisUnit = "°C";
             this.diagramControl1.SecondaryAxisUnit = "%";
@@ -1590,14 +1590,14 @@ namespace TelroTor {
             this.diagramControl1.XRangeMax = 0;
             this.diagramControl1.XRangeMin = 0;
             this.diagramControl1.XResolution = 0.1D;
-            this.diagramControl1.XScaleMode = Diagram.ScaleMode.NONE;
+            this.diagramControl1.XScaleMode = Diagram.ScaleMode.Manual;
             this.diagramControl1.Y2Decimal = 1;
             this.diagramControl1.Y2Max = 0D;
             this.diagramControl1.Y2Min = 0D;
             this.diagramControl1.Y2RangeMax = 0D;
             this.diagramControl1.Y2RangeMin = 0D;
             this.diagramControl1.Y2Resolution = 0.1D;
-            this.diagramControl1.Y2ScaleMode = Diagram.ScaleMode.NONE;
+            this.diagramControl1.Y2ScaleMode = Diagram.ScaleMode.Manual;
             this.diagramControl1.Y2ScaleModeExt = false;
             this.diagramControl1.YDecimal = 1;
             this.diagramControl1.YMax = 0D;
@@ -1605,7 +1605,7 @@ namespace TelroTor {
             this.diagramControl1.YRangeMax = 0D;
             this.diagramControl1.YRangeMin = 0D;
             this.diagramControl1.YResolution = 0.1D;
-            this.diagramControl1.YScaleMode = Diagram.ScaleMode.NONE;
+            this.diagramControl1.YScaleMode = Diagram.ScaleMode.Manual;
             this.diagramControl1.YScaleModeExt = false;
             // 
             // GraphContextMenuStrip
