@@ -16,7 +16,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using static Diagram.DiagramControl;
-using static TelroTor.FormUtil;
+using static TelroTor.Util.FormUtil;
 
 namespace TelroTor {
 
@@ -348,8 +348,8 @@ namespace TelroTor {
             diagramControl1.InitData = 0;
             diagramControl1.MaxData = state.Preferences.MaxDataPoints;
             diagramControl1.XConstDiff = false;
-            diagramControl1.YScaleMode = Diagram.ScaleMode.Global;
-            diagramControl1.Y2ScaleMode = Diagram.ScaleMode.Global;
+            diagramControl1.YScaleMode = Diagram.ScaleMode.Local;
+            diagramControl1.Y2ScaleMode = Diagram.ScaleMode.Local;
             diagramControl1.XResolution = state.Preferences.DiagramResolution;
             diagramControl1.YResolution = 0.1;
             diagramControl1.Y2Resolution = 0.1;
@@ -983,7 +983,7 @@ namespace TelroTor {
         }
 
         private void loopMaintenanceToolStripMenuItem1_Click(object sender, EventArgs e) {
-            state.DeviceManager.SelectedDevice?.OpenLoopMaintenance();
+            state.DeviceManager.selectedDevice?.OpenLoopMaintenance();
         }
 
         private void laserToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1574,7 +1574,7 @@ namespace TelroTor {
             this.diagramControl1.InitData = 0;
             this.diagramControl1.InitialTime = 0D;
             this.diagramControl1.MaxData = 0;
-            this.diagramControl1.MemMode = Diagram.MemoryMode.Overwrite;
+            this.diagramControl1.MemMode = Diagram.MemoryMode.Continue;
             this.diagramControl1.Name = "diagramControl1";
             this.diagramControl1.PrimaryAxisUnit = "°C";
             this.diagramControl1.SecondaryAxisUnit = "%";
