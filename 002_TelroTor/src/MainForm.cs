@@ -16,7 +16,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using static Diagram.DiagramControl;
-using static TelroTor.Util.FormUtil;
+using static TelroTor.FormUtil;
 
 namespace TelroTor {
 
@@ -983,7 +983,7 @@ namespace TelroTor {
         }
 
         private void loopMaintenanceToolStripMenuItem1_Click(object sender, EventArgs e) {
-            state.DeviceManager.selectedDevice?.OpenLoopMaintenance();
+            state.DeviceManager.SelectedDevice?.OpenLoopMaintenance();
         }
 
         private void laserToolStripMenuItem_Click(object sender, EventArgs e) {
