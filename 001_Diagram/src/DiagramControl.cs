@@ -136,6 +136,7 @@ namespace Diagram
         protected double YDIFF;
 
         protected string YFormat;
+        protected string Y2Format;
         protected string XFormat;
 
         protected int xRangeMin;
@@ -331,7 +332,7 @@ namespace Diagram
                 this.y2Resolution = 0.1;
                 this.yMinDiff = 0.5;
                 this.y2MinDiff = 0.5;
-                this.YFormat = XFormat = "{0:0.0}";
+                this.YFormat = Y2Format = XFormat = "{0:0.0}";
 
                 this.yDecimal = 1;
                 this.xDecimal = 1;
@@ -694,10 +695,9 @@ namespace Diagram
             if( this.OutOfMemory ) {
                 retVal = 0;
             } else {
-                // Unlike Add and Insert, this truncates instead of rounding, and it does not
-                // subtract xOffs. Here x is a time from the start of the stored data, as SaveData
-                // passes it.
-                retVal = ((Data)this.data).tracks[index].data[(int) (x / this.xResolution)].value;
+                // Rounded like Add and Insert, but xOffs is not subtracted. Here x is a time from
+                // the start of the stored data, as SaveData passes it.
+                retVal = ((Data)this.data).tracks[index].data[(int) (x / this.xResolution + 0.5)].value;
             }
             return retVal;
         }
@@ -1066,7 +1066,7 @@ namespace Diagram
                 this.y2Resolution = value;
                 // Builds the label format and decimal count for the second axis in the same way as
                 // for the primary one.
-                this.YFormat = (value < 1) ? "." : "";
+                this.Y2Format = (value < 1) ? "." : "";
                 int i = 5;
 
                 this.Y2Decimal = 0;
@@ -1074,11 +1074,11 @@ namespace Diagram
                     if( (i--) == 0 )
                         break;
 
-                    this.YFormat += "0";
+                    this.Y2Format += "0";
                     this.Y2Decimal++;
                     value *= 10;
                 }
-                this.YFormat = "{0:0" + this.YFormat + "}";
+                this.Y2Format = "{0:0" + this.Y2Format + "}";
                 // Second-axis zoom-in stops at five resolution steps, as on the primary axis.
                 this.y2MinDiff = this.y2Resolution * 5;
             }
@@ -1177,7 +1177,7 @@ namespace Diagram
         
         public double YMin
         {
-            get { return this.yResolution * this.yMin; }
+            get { return this.yMin; }
             set {
                 // The value is clamped into [yRangeMin, yRangeMax]. yMax is raised if needed so
                 // that yMin never exceeds it.
@@ -1194,7 +1194,7 @@ namespace Diagram
 
         public double Y2Min
         {
-            get { return this.y2Resolution * this.y2Min; }
+            get { return this.y2Min; }
             set {
                 double tempY2Min = Math.Min( Math.Max( value, this.y2RangeMin ), this.y2RangeMax );
                 this.y2Min = tempY2Min;
@@ -1209,7 +1209,7 @@ namespace Diagram
         
         public double YMax
         {
-            get { return this.yResolution * this.yMax; }
+            get { return this.yMax; }
             set {
                 // Clamped into the range like YMin. yMin is lowered if needed so that the pair
                 // stays ordered.
@@ -1226,7 +1226,7 @@ namespace Diagram
         
         public double Y2Max
         {
-            get { return this.y2Resolution * this.y2Max; }
+            get { return this.y2Max; }
             set {
                 double tempY2Max = Math.Min( Math.Max( value, this.y2RangeMin ), this.y2RangeMax );
                 this.y2Max = tempY2Max;
@@ -1819,10 +1819,10 @@ namespace Diagram
                 this.sx_max = String.Format(XFormat, ( ( this.xMax + ((Data)this.DataRef).xOffs + 1 ) * this.xResolution ) );
 
                 this.sy_min = String.Format( YFormat, this.YYMin );
-                this.sy2_min = String.Format( YFormat, this.YY2Min );
+                this.sy2_min = String.Format( Y2Format, this.YY2Min );
 
                 this.sy_max = String.Format(YFormat, this.YYMax );
-                this.sy2_max = String.Format(YFormat, this.YY2Max );
+                this.sy2_max = String.Format(Y2Format, this.YY2Max );
 
                 // The left margin is the wider of the two y labels plus 4 px. The bottom margin is
                 // the taller x label plus 4 px.
@@ -2744,7 +2744,7 @@ namespace Diagram
                         pen.Color = Color.Black;
                         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
-                        string s = String.Format( YFormat, ( this.y2Dist * imax ) + this.YY2Min );
+                        string s = String.Format( Y2Format, ( this.y2Dist * imax ) + this.YY2Min );
                         g.DrawString( s, this.Font, b, this.EndP.X + 5, y - ( TextRenderer.MeasureText( s, this.Font ).Height >> 1 ) );
                         i++;
                     }
