@@ -348,8 +348,8 @@ namespace TelroTor {
             diagramControl1.InitData = 0;
             diagramControl1.MaxData = state.Preferences.MaxDataPoints;
             diagramControl1.XConstDiff = false;
-            diagramControl1.YScaleMode = Diagram.ScaleMode.Global;
-            diagramControl1.Y2ScaleMode = Diagram.ScaleMode.Global;
+            diagramControl1.YScaleMode = Diagram.ScaleMode.Local;
+            diagramControl1.Y2ScaleMode = Diagram.ScaleMode.Local;
             diagramControl1.XResolution = state.Preferences.DiagramResolution;
             diagramControl1.YResolution = 0.1;
             diagramControl1.Y2Resolution = 0.1;
@@ -1574,7 +1574,7 @@ namespace TelroTor {
             this.diagramControl1.InitData = 0;
             this.diagramControl1.InitialTime = 0D;
             this.diagramControl1.MaxData = 0;
-            this.diagramControl1.MemMode = Diagram.MemoryMode.Overwrite;
+            this.diagramControl1.MemMode = Diagram.MemoryMode.Continue;
             this.diagramControl1.Name = "diagramControl1";
             this.diagramControl1.PrimaryAxisUnit = "°C";
             this.diagramControl1.SecondaryAxisUnit = "%";
