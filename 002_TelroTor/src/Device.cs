@@ -361,7 +361,7 @@ namespace TelroTor
             {
                 // Paces polling to about one round per millisecond; a round that already took
                 // longer skips the sleep.
-                int sleepTime = updateMs - (DateTime.Now - lastTime).Milliseconds;
+                int sleepTime = updateMs - (int)(DateTime.Now - lastTime).TotalMilliseconds;
                 if (sleepTime > 0)
                 {
                     Thread.Sleep(sleepTime);
@@ -371,9 +371,9 @@ namespace TelroTor
                 try
                 {
                     // The poll answer is 2 header bytes plus 2 bytes per enabled series, so 3
-                    // series give 8 bytes.
+                    // series give 8 bytes. The header is dropped, as streamed frames have none.
                     response = usbManager.WriteAndRead(new byte[] { 0x53 }, 2 + 2 * EnabledSeriesDescriptors.Count);
-                    AddBurstToGraphData(response);
+                    AddBurstToGraphData(response.Skip(2).ToArray());
                 }
                 catch (IOException)
                 {
@@ -434,22 +434,16 @@ namespace TelroTor
                     long lastTimeTicks = lastTime.Ticks;
                     // Each buffered burst gets a time spread evenly between lastTime and the new
                     // stopwatch reading. For example, lastTime 10 ms, timeDiff 14 ms and 2
-                    // buffered bursts give a 2 ms step, so the points land at 10 ms and 12 ms.
+                    // buffered bursts give a 2 ms step, so the points land at 10 ms and 12 ms;
+                    // the new burst follows at 14 ms.
                     long oldTicks = (timeDiff - lastTime).Ticks / burstBufferIndex;
                     for (int i = 0; i < burstBufferIndex; i++)
                     {
                         var time = TimeSpan.FromTicks(lastTimeTicks + oldTicks * i);
-                        addBurstToGraphData(burst, time);
-                        foreach (var desc in EnabledSeriesDescriptors)
-                        {
-                            // The value sits after the 2-byte header, two bytes per slot. ID 0
-                            // reads bytes 2-3 and ID 3 reads bytes 8-9.
-                            double value = ByteUtil.BytesToTemperature(burst, 2 + 2 * desc.Burst.ID);
-                            GraphData[desc.Name][graphDataPosition] = new TimeValuePoint(time, value);
-                        }
-                        graphDataPosition = (graphDataPosition + 1) % GraphDataLength;
+                        addBurstToGraphData(burstBuffer[i], time);
                     }
                     burstBufferIndex = 0;
+                    addBurstToGraphData(burst, timeDiff);
 
                 }
 
@@ -466,7 +460,8 @@ namespace TelroTor
             double value;
             foreach (var desc in EnabledSeriesDescriptors)
             {
-                value = ByteUtil.BytesToTemperature(burst, 2 + 2 * desc.Burst.ID);
+                // Two bytes per burst slot, no header: ID 0 reads bytes 0-1 and ID 3 reads bytes 6-7.
+                value = ByteUtil.BytesToTemperature(burst, 2 * desc.Burst.ID);
                 GraphData[desc.Name][graphDataPosition] = new TimeValuePoint(time, value);
             }
             // The buffer is a ring: position 9999 advances to 0, overwriting the oldest point.
@@ -483,7 +478,7 @@ namespace TelroTor
             DateTime time = DateTime.Now;
             while (IsReading)
             {
-                int span = (DateTime.Now - time).Milliseconds;
+                int span = (int)(DateTime.Now - time).TotalMilliseconds;
                 if (span > 25)
                 {
                     return false;
@@ -692,7 +687,7 @@ namespace TelroTor
                     var buffer = new byte[64];
 
                     var time = DateTime.Now;
-                    while (usbManager.Read(buffer) != 0 && (DateTime.Now - time).Milliseconds < 25) ;
+                    while (usbManager.Read(buffer) != 0 && (DateTime.Now - time).TotalMilliseconds < 25) ;
 
                     usbManager.Write(new byte[] { 0x52, 0x01, 0x00, 0x00 });
 

@@ -56,7 +56,7 @@ namespace TelroTor
         }
         public double ConvertedMaxHeadTemp(bool fahrenheit)
         {
-            return ConvertUtil.ConvertTemperature(ModelInfo.minHeadTemp, fahrenheit);
+            return ConvertUtil.ConvertTemperature(ModelInfo.maxHeadTemp, fahrenheit);
         }
 
         //Returns true if load succeeded, false otherwise

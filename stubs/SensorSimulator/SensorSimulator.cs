@@ -16,8 +16,8 @@
 //   IO pins `15 pin sub 00 v v`; visual-alarm entries `6E src idx min min max max led` -> 7
 //   (src idx + stored); extended `3C grp field 00 00 v v v v` -> 4 (7F FF FF FF reads).
 //   A9 + 11 bytes (not looked at): factory default, registers reset, answers 1.
-//   With the checksum flag (2D) set, every command and every answer carries one more byte:
-//   the low byte of the sum of its bytes; a command with a wrong checksum gets no answer.
+//   With the checksum flag (2D) set, every answer to a command carries one more byte: the low
+//   byte of the sum of its bytes (commands and streamed frames carry none).
 //   Unknown opcodes are ignored (no answer).
 using System;
 using System.Collections.Generic;
@@ -63,11 +63,9 @@ namespace SensorSimulator
                 command[0] = (byte)op;
                 if (!ReadExactly(command, 1))
                     return;
-                if (checkSum && input.ReadByte() != Sum(command))
-                    continue;
                 byte[] answer = Execute(command);
                 if (answer != null && !streaming)
-                    Send(answer);
+                    Send(checkSum ? Concat(answer, (byte)Sum(answer)) : answer);
                 checkSum = Register("2D", 1)[0] == 1;
                 processSource = Register("6C", 1)[0];
             }
@@ -266,8 +264,6 @@ namespace SensorSimulator
             lock (outputLock)
             {
                 output.Write(answer, 0, answer.Length);
-                if (checkSum)
-                    output.WriteByte((byte)Sum(answer));
                 output.Flush();
             }
         }
@@ -290,6 +286,14 @@ namespace SensorSimulator
             foreach (byte b in bytes)
                 sum += b;
             return sum & 0xFF;
+        }
+
+        private static byte[] Concat(byte[] bytes, byte last)
+        {
+            byte[] all = new byte[bytes.Length + 1];
+            bytes.CopyTo(all, 0);
+            all[bytes.Length] = last;
+            return all;
         }
 
         private static int RawTemperature(double value)
