@@ -1,6 +1,9 @@
 #!/usr/bin/env bash
-# Builds everything and runs the tests under Mono and Xvfb (see README.md).
+# Builds everything and runs the tests under Mono and Xvfb (see README.md). The tests start simulated
+# sensors (stubs/start-sensor.sh); Mono opens their pseudo-terminals through the LD_PRELOAD shim.
 set -euo pipefail
 cd "$(dirname "$0")"
+bash stubs/build-stubs.sh
 export MONO_IOMAP=all
+export LD_PRELOAD="$PWD/stubs/ptyshim/ptyshim.so"
 xvfb-run -a dotnet test
