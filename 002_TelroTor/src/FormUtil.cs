@@ -24,6 +24,15 @@ namespace TelroTor
             // Skips rebinding when the DataSource already holds every value of T.
             if (!isAlreadyFilled<T>(comboBox))
                 comboBox.DataSource = Enum.GetValues(typeof(T));
+            // Mono's ComboBox does not show items through their TypeConverter, so the display texts
+            // are given here.
+            comboBox.Format -= FormatEnum;
+            comboBox.Format += FormatEnum;
+        }
+
+        private static void FormatEnum(object sender, ListControlConvertEventArgs e)
+        {
+            e.Value = Infralution.Localization.ResourceEnumConverter.ConvertToString((Enum)e.ListItem);
         }
 
         private static bool isAlreadyFilled<T>(ComboBox comboBox)
