@@ -20,6 +20,10 @@ namespace TelroTor
         public MemoryMode MemoryMode { get; set; } = MemoryMode.Overwrite;
         public double InitialTime { get; set; } = 60;
         public CommunicationMode CommunicationMode { get; set; } = CommunicationMode.Auto;
-        public List<DeviceOptions> DeviceOptionsList { get; set; } = new List<DeviceOptions> { new DeviceOptions() };
+        /// <summary>
+        /// Starts empty: the XML reader adds the saved entries to this list (DeviceManager adds
+        /// entry 0 when there is none).
+        /// </summary>
+        public List<DeviceOptions> DeviceOptionsList { get; set; } = new List<DeviceOptions>();
     }
 }

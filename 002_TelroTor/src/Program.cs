@@ -1,11 +1,9 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using TelroTor.Properties;
 
 namespace TelroTor
 {
-    // skeleton: the application-state helper completes this
     static class Program
     {
         [STAThread]
@@ -22,6 +20,12 @@ namespace TelroTor
             var state = new State();
             state.MainForm = new MainForm(state);
             Application.Run(state.MainForm);
+
+            // MainForm_Load places the window where it was left.
+            var windowInfo = Settings.Default.Options.MainWindowInfo;
+            windowInfo.Location = state.MainForm.Location;
+            windowInfo.WindowSize = state.MainForm.Size;
+            windowInfo.WindowState = state.MainForm.WindowState;
             Settings.Default.Save();
         }
     }
