@@ -16,13 +16,14 @@ namespace TelroTor
 
         public State()
         {
+            Preferences = Settings.Default.Options.Preferences;
             DeviceManager = new DeviceManager(this);
         }
 
-        public Preferences Preferences
-        {
-            get { return Settings.Default.Options.Preferences; }
-        }
+        /// <summary>
+        /// The same object as Settings.Default.Options.Preferences, so it is saved with them.
+        /// </summary>
+        public Preferences Preferences { get; set; }
 
         public DeviceManager DeviceManager { get; set; }
         public MainForm MainForm { get; set; }
@@ -71,7 +72,7 @@ namespace TelroTor
         /// </summary>
         public void Restore()
         {
-            Settings.Default.Options.Preferences = new Preferences();
+            Preferences = Settings.Default.Options.Preferences = new Preferences();
         }
     }
 }
