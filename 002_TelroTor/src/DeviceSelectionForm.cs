@@ -156,7 +156,6 @@ namespace TelroTor {
                 if (selectedDevice != d) {
                     d.StopReading();
                     devicesToDisconnect.Add(d);
-                    state.DeviceManager.ConnectedDevices.Remove(d);  //RAT-119
                 }
             }
             // Remove intersection without working through changing list and an O(n^2) conversion from list to enumerable each time.

@@ -133,10 +133,9 @@ namespace TelroTor {
 
         public void Start() {
             if (!state.DeviceManager.HasDevicesConnected) {
-                var dialogResult = new DeviceSelectionForm(state).ShowDialog();
-                if (dialogResult != DialogResult.OK) {
-                    return;
-                }
+                // Select in the dialog starts the measurement itself.
+                new DeviceSelectionForm(state).ShowDialog();
+                return;
             }
             StartTime = DateTime.Now;
             state.DeviceManager.LoadConfigurationForConnectedDevices();
@@ -657,10 +656,8 @@ namespace TelroTor {
         }
 
         internal void ApplyNewDevice(Device device) {
-            if (graphDataPositions.ContainsKey(device.Name)) {
-                return;
-            }
-            graphDataPositions.Add(device.Name, 0);
+            // A device connected again is a new Device object, whose data start at position 0.
+            graphDataPositions[device.Name] = 0;
             foreach (SeriesDescriptor seriesDescriptor in device.EnabledSeriesDescriptors) {
                 ApplyGraphOptionChanges(seriesDescriptor);
             }
