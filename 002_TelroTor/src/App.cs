@@ -14,5 +14,22 @@ namespace TelroTor
                 return defaultInstance;
             }
         }
+
+        /// <summary>
+        /// The FTP folder the firmware update lists and downloads from.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("ftp://203.0.113.10/telrotor/firmware/")]
+        public string FirmwareServer
+        {
+            get
+            {
+                return (string)this["FirmwareServer"];
+            }
+            set
+            {
+                this["FirmwareServer"] = value;
+            }
+        }
     }
 }

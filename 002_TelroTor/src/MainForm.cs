@@ -1365,7 +1365,7 @@ namespace TelroTor {
             string[] fileList;
             string firmwarePath;
             try {
-                fileList = FTPUtil.GetFileList("ftp://203.0.113.10/telrotor/firmware/", "FTP_USER", "FTP_PASSWORD");
+                fileList = FTPUtil.GetFileList(App.Default.FirmwareServer, "FTP_USER", "FTP_PASSWORD");
                 if (fileList.Length > 0) {
                     firmwarePath = MessageComboBox.ShowDialog("Please Select a Firmware", fileList, "Select Firmware");
                 } else {
@@ -1377,7 +1377,7 @@ namespace TelroTor {
             }
             string localFirmwarePath = Path.GetFileName(firmwarePath);
             try {
-                FTPUtil.DownloadFileFromFtpServer("ftp://203.0.113.10/telrotor/firmware/" + firmwarePath, localFirmwarePath, "FTP_USER", "FTP_PASSWORD");
+                FTPUtil.DownloadFileFromFtpServer(App.Default.FirmwareServer + firmwarePath, localFirmwarePath, "FTP_USER", "FTP_PASSWORD");
                 if (!File.Exists(localFirmwarePath)) {
                     MessageBox.Show(string.Format(Strings.ERROR_FileNotFound, localFirmwarePath));
                 }
