@@ -7,7 +7,7 @@ namespace TelroTor
     /// <summary>
     /// Chooses the series that go into the device's burst string. A chosen series is enabled and
     /// used in the burst, the others are neither, so the next Start defines the burst string, reads
-    /// and shows just the chosen ones.
+    /// and charts just the chosen ones.
     /// </summary>
     public partial class BurstStringForm : Form
     {
@@ -33,8 +33,7 @@ namespace TelroTor
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            // The burst string is defined when reading starts: a running measurement is stopped
-            // so that the caller's Start defines it anew.
+            // The device takes a new burst string only while it is not reading.
             device.StopReading();
             for (int i = 0; i < device.SeriesDescriptors.Count; i++)
             {
@@ -44,6 +43,9 @@ namespace TelroTor
                 seriesDescriptor.Burst.Use = chosen;
             }
             device.NeedToUpdateEnabledSeriesDescriptors = true;
+            device.DefineBurst();
+            // The value boxes are laid out for the enabled series: lay them out anew.
+            state.MainForm.FillCurrentValueBox();
             Close();
         }
 
