@@ -22,11 +22,12 @@ namespace TelroTor.Tests
 
         public DeviceTests(SensorFixture fixture)
         {
-            if (Settings.Default.Options == null)
+            state = TestState.New();
+            if (state.Preferences.DeviceOptionsList.Count == 0)
             {
-                Settings.Default.Options = new SavedOptions();
+                // as DeviceManager does before the first device is built
+                state.Preferences.DeviceOptionsList.Add(new DeviceOptions());
             }
-            state = new State { Preferences = Settings.Default.Options.Preferences };
             usb = new UsbManager(fixture.Sensor.PortName);
             Assert.True(usb.Open());
         }

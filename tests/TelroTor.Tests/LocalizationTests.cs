@@ -51,7 +51,8 @@ namespace TelroTor.Tests
         {
             InCulture(English, () =>
             {
-                var state = new State { Preferences = new Preferences() };
+                var state = TestState.New();
+                state.Preferences = new Preferences();
                 using (var form = new MainForm(state))
                 {
                     Assert.Equal("Help", MenuItem(form, "helpToolStripMenuItem").Text);

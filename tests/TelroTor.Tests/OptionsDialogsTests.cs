@@ -13,7 +13,7 @@ namespace TelroTor.Tests
         // their callers create them (no device needed).
         private static Control[] Windows()
         {
-            var state = new State();
+            var state = TestState.New();
             var info = new DeviceInfo { IsLoaded = true, ModelStrings = new[] { "A", "B", "C" }, ModelInfo = new ModelInfo() };
             return new Control[] {
                 new GeneralOptionsForm(), new GraphOptionsForm(state, new List<Device>(), null),
