@@ -143,6 +143,9 @@ namespace TelroTor {
             InitCurrentValuesGroupbox();
             foreach (var device in state.DeviceManager.ConnectedDevices) {
                 device.StartReading();
+                // The chart takes the data read from now on: earlier ones carry the times of the
+                // stopwatch StartReading restarted (burst streaming runs once its mode is set).
+                graphDataPositions[device.Name] = device.GraphDataPosition;
             }
             GraphRefreshTimer.Enabled = true;
             CurrentValueTimer.Enabled = true;
