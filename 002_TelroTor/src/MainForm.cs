@@ -73,11 +73,13 @@ namespace TelroTor {
             }
 
             UI ui = state.Preferences.UI;
+            ShowTitle(ui.ShowTitle);
+            AlwaysOnTop(ui.AlwaysOnTop);
             PrimaryMenuStrip.Visible = ui.ShowMenu;
             SecondaryToolStrip.Visible = ui.ShowToolBar;
             ShowToolBarCaptions(ui.ShowToolBarCaptions);
             statusStrip1.Visible = ui.ShowStatusBar;
-            diagramControl1.Visible = ui.ShowDiagram;
+            ShowDiagram(ui.ShowDiagram);
             diagramSplitContainer.Panel2Collapsed = ui.ShowDisplay == ShowDisplay.OnTop;
 
             foreach (Device device in state.DeviceManager.ConnectedDevices) {
@@ -1095,7 +1097,7 @@ namespace TelroTor {
         private void ShowDiagram(bool showDiagram) {
             state.Preferences.UI.ShowDiagram = showDiagram;
             diagramControl1.Visible = showDiagram;
-            diagramSplitContainer.Panel2Collapsed = showDiagram;
+            diagramSplitContainer.Panel1Collapsed = !showDiagram;
         }
 
         private void toolStripMenuItem9_Click(object sender, EventArgs e) {
