@@ -1062,6 +1062,9 @@ namespace TelroTor {
             alwaysOnTopToopStripContextItem.Checked = ui.AlwaysOnTop;
             temperatureDisplayRightToolStripContextItem.Checked = ui.ShowDisplay == ShowDisplay.OnRight;
             temperatureDisplayTopToolStripContextItem.Checked = ui.ShowDisplay == ShowDisplay.OnTop;
+            // An empty submenu never opens, so its items are filled with its parent's.
+            fillDigitalToolStripContextItem();
+            fillExternalDisplayToolStripContextItem();
         }
 
         private void viewToolStripMenuItem_DropDownOpening(object sender, EventArgs e) {
@@ -1075,6 +1078,9 @@ namespace TelroTor {
             alwaysOnTopToolStripMenuItem.Checked = ui.AlwaysOnTop;
             temperatureDisplayRightToolStripMenuItem.Checked = ui.ShowDisplay == ShowDisplay.OnRight;
             temperatureDisplayTopToolStripMenuItem.Checked = ui.ShowDisplay == ShowDisplay.OnTop;
+            // An empty submenu never opens, so its items are filled with its parent's.
+            fillDigitalToolStripItem();
+            fillExternalDisplayToolStripItem();
         }
 
         private void statusBarToolStripMenuItem_Click(object sender, EventArgs e) {
