@@ -721,7 +721,7 @@ namespace TelroTor {
 
         private void saveSnapshotToolStripMenuItem_Click(object sender, EventArgs e) {
             var saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Data Files (*.dat)|*dat";
+            saveFileDialog.Filter = "Data Files (*.dat)|*.dat";
             saveFileDialog.DefaultExt = "dat";
             saveFileDialog.AddExtension = true;
             DialogResult result = saveFileDialog.ShowDialog();
@@ -732,7 +732,7 @@ namespace TelroTor {
 
         private void loadSnapshotToolStripMenuItem_Click(object sender, EventArgs e) {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Data Files (*.dat)|*dat";
+            openFileDialog.Filter = "Data Files (*.dat)|*.dat";
             openFileDialog.DefaultExt = "dat";
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
@@ -767,7 +767,7 @@ namespace TelroTor {
 
         private void saveDiagramInBinaryFormatToolStripMenuItem_Click(object sender, EventArgs e) {
             var saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Data Files (*.bin)|*bin";
+            saveFileDialog.Filter = "Data Files (*.bin)|*.bin";
             saveFileDialog.DefaultExt = "bin";
             saveFileDialog.AddExtension = true;
             DialogResult result = saveFileDialog.ShowDialog();
@@ -779,7 +779,7 @@ namespace TelroTor {
         private void openDiagramInBinaryFormatToolStripMenuItem_Click(object sender, EventArgs e) {
             Stop();
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Data Files (*.bin)|*bin";
+            openFileDialog.Filter = "Data Files (*.bin)|*.bin";
             openFileDialog.DefaultExt = "bin";
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
