@@ -243,7 +243,13 @@ namespace TelroTor
             int received = 0;
             while (received < buffer.Length)
             {
-                received += Port(() => port.Read(buffer, received, buffer.Length - received));
+                int read = Port(() => port.Read(buffer, received, buffer.Length - received));
+                if (read == 0)
+                {
+                    // Only a port whose other end went away reads nothing without a timeout.
+                    throw new IOException(PortName + " got disconnected");
+                }
+                received += read;
             }
         }
 
