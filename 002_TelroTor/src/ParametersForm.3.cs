@@ -20,7 +20,7 @@ namespace TelroTor
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.DefaultExt = "cfg";
             saveFileDialog1.FileName = deviceInfo.GetFullName();
-            saveFileDialog1.Filter = "Config files (*.cfg)|*cfg|Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            saveFileDialog1.Filter = "Config files (*.cfg)|*.cfg|Text files (*.txt)|*.txt|All files (*.*)|*.*";
             DialogResult dr = saveFileDialog1.ShowDialog();
             if (dr != DialogResult.OK)
                 return;

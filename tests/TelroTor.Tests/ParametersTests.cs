@@ -1,0 +1,267 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using TelroTor.Properties;
+using Xunit;
+
+namespace TelroTor.Tests
+{
+    /// <summary>
+    /// The Parameters dialog jobs against the simulated sensor: the dialog is made as
+    /// Device.OpenParameterForm makes it (shown without blocking), edited through its controls and
+    /// buttons, and the sensor's configuration read back through DeviceConfiguration.load.
+    /// </summary>
+    public class ParametersTests : IClassFixture<SensorFixture>, IDisposable
+    {
+        private readonly UsbManager usb;
+        private readonly State state;
+        private readonly Device device;
+
+        public ParametersTests(SensorFixture fixture)
+        {
+            if (Settings.Default.Options == null)
+            {
+                Settings.Default.Options = new SavedOptions();
+            }
+            state = new State { Preferences = Settings.Default.Options.Preferences };
+            state.Preferences.AutoApply = false;
+            state.Preferences.Cali = false;
+            state.Preferences.Fahrenheit = false;
+            usb = new UsbManager(fixture.Sensor.PortName);
+            Assert.True(usb.Open());
+            usb.WriteAndRead(new byte[] { 0xA9, 0x46, 0x41, 0x43, 0x54, 0x44, 0x45, 0x46, 0x41, 0x55, 0x4C, 0x54 }, 1);
+            var info = new DeviceInfo();
+            info.Load(usb);
+            device = new Device(usb, info, state, new DeviceOptions());
+            // The program opens Parameters on a started device: polling defines the burst string
+            // and goes on while the dialog is open.
+            device.StartReading();
+            WaitUntil(() => device.DeviceConfiguration.BurstString != null);
+        }
+
+        public void Dispose()
+        {
+            device.StopReading();
+            WaitUntil(() => !device.IsReading);
+            usb.Close();
+        }
+
+        private static void WaitUntil(Func<bool> condition)
+        {
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(waited.Elapsed.TotalSeconds < 10, "timed out");
+                Thread.Sleep(10);
+            }
+        }
+
+        private ParametersForm Open()
+        {
+            var form = new ParametersForm(state, device.DeviceConfiguration, device.DeviceInfo, usb, device.LastParameterFormPageOpened, device);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+        }
+
+        private DeviceConfiguration ReadBack()
+        {
+            var configuration = new DeviceConfiguration();
+            configuration.load(usb, e => { throw e; });
+            return configuration;
+        }
+
+        [Fact]
+        public void DialogShowsTheSensorsConfigurationAndApplyWritesEveryTab()
+        {
+            DeviceConfiguration before = ReadBack();
+            ParametersForm form = Open();
+            Assert.Equal(before.Emissivity, Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value);
+            Assert.Equal(before.HoldThreshold, Find<NumericUpDown>(form, "HoldThresholdNumericUpDown").Value);
+
+            Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value = 0.95m;
+            Find<NumericUpDown>(form, "SlopeNumericUpDown").Value = 1.05m;
+            Find<NumericUpDown>(form, "MaxAttenuationNumericUpDown").Value = 80m;
+            Find<ComboBox>(form, "HoldModeCombobox").SelectedItem = HoldMode.Peak;
+            Find<NumericUpDown>(form, "holdtimeNumericUpDown").Value = 5m;
+            Find<ComboBox>(form, "AveragingModeComboBox").SelectedItem = AverageMode.Adaptive;
+            Find<NumericUpDown>(form, "AveragingTimeNumericUpDown").Value = 0.5m;
+
+            Control output1 = Find<Control>(form, "outputControl1");
+            Find<ComboBox>(output1, "ModeComboBox").SelectedItem = OutputMode.Analog;
+            Find<NumericUpDown>(output1, "TmaxNumericUpDown").Value = 1500m;
+            Find<CheckBox>(output1, "FailSafeMinActiveCheckBox").Checked = true;
+            Control output2 = Find<Control>(form, "outputControl2");
+            Find<ComboBox>(output2, "ModeComboBox").SelectedItem = OutputMode.Alarm;
+            Find<NumericUpDown>(output2, "ThresholdNumericUpDown").Value = 1200m;
+
+            Control pin1 = Find<Control>(form, "ioPinControl1");
+            Find<ComboBox>(pin1, "FunctionComboBox").SelectedItem = IOPinFunction.Alarm;
+            Find<NumericUpDown>(pin1, "ThresholdNumericUpDown").Value = 900m;
+            Control pin2 = Find<Control>(form, "ioPinControl2");
+            Find<ComboBox>(pin2, "FunctionComboBox").SelectedItem = IOPinFunction.HoldLoHi;
+            Find<NumericUpDown>(pin2, "InputThresholdNumericUpDown").Value = 2.5m;
+            Control pin3 = Find<Control>(form, "ioPinControl3");
+            Find<ComboBox>(pin3, "FunctionComboBox").SelectedItem = IOPinFunction.AnalogEmissivity;
+            Find<NumericUpDown>(pin3, "AnalogValueHighNumericUpDown").Value = 0.9m;
+
+            Find<ComboBox>(form, "VisualAlarmRangesSourceComboBox").SelectedItem = Source.TempRatio;
+            Find<NumericUpDown>(form, "MaxRangeNumericUpDown1").Value = 850m;
+            Find<CheckBox>(form, "greenCheckBox1").Checked = true;
+            Find<CheckBox>(form, "redCheckBox1").Checked = true;
+
+            Find<NumericUpDown>(form, "RatioFieldCalibrationOffsetNumericUpDown").Value = 1.5m;
+            Find<NumericUpDown>(form, "TopFieldCalibrationGainNumericUpDown").Value = 1.25m;
+            Find<NumericUpDown>(form, "MultiDropNumericUpDown").Value = 5m;
+            Find<ComboBox>(form, "MainDisplaySourceComboBox").SelectedItem = Source.TempD1;
+            Click(form, "ApplyButton");
+            form.Close();
+
+            DeviceConfiguration after = ReadBack();
+            Assert.Equal(0.95m, after.Emissivity);
+            Assert.Equal(1.05m, after.Slope);
+            Assert.Equal(80m, after.MaxAttenuation);
+            Assert.Equal(HoldMode.Peak, after.HoldMode);
+            Assert.Equal(5m, after.HoldTime);
+            Assert.Equal(AverageMode.Adaptive, after.AveragingMode);
+            Assert.Equal(0.5m, after.AveragingTime);
+            Assert.Equal(OutputMode.Analog, after.Output1.Mode);
+            Assert.Equal(1500m, after.Output1.Analog.Tmax);
+            Assert.True(after.Output1.Analog.FailSafeMinActive);
+            Assert.Equal(OutputMode.Alarm, after.Output2.Mode);
+            Assert.Equal(1200m, after.Output2.Alarm.Threshold);
+            Assert.Equal(IOPinFunction.Alarm, after.IOPins.IOPin1.Function);
+            Assert.Equal(900m, after.IOPins.IOPin1.Alarm.Threshold);
+            Assert.Equal(IOPinFunction.HoldLoHi, after.IOPins.IOPin2.Function);
+            Assert.Equal(2.5m, after.IOPins.IOPin2.HoldLoHiThreshold);
+            Assert.Equal(IOPinFunction.AnalogEmissivity, after.IOPins.IOPin3.Function);
+            Assert.Equal(0.9m, after.IOPins.IOPin3.AnalogEmissivity1High);
+            Assert.Equal(Source.TempRatio, after.VisualAlarm.Source);
+            Assert.Equal(850m, after.VisualAlarm.Entries[Source.TempRatio][0].MaxRange);
+            Assert.Equal(LED.Green | LED.Red, after.VisualAlarm.Entries[Source.TempRatio][0].LED);
+            Assert.Equal(1.5m, after.UserFieldCalibration.RatioOffset);
+            Assert.Equal(1.25m, after.UserFieldCalibration.TopGain);
+            Assert.Equal(5, after.MultiDropAddress);
+            Assert.Equal(Source.TempD1, after.MainDisplaySource);
+        }
+
+        /// <summary>
+        /// Answers the next file dialog as a user would: types the name into its file name box and
+        /// presses its Save/Open button.
+        /// </summary>
+        private static void AnswerFileDialog(string fileName)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                // Mono's file dialogs are forms of this type: file type box, then file name box
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().ElementAt(1).Text = fileName;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        private static string SavedText(DeviceConfiguration configuration, DeviceInfo info)
+        {
+            using (var stream = new MemoryStream())
+            {
+                using (var writer = new StreamWriter(stream))
+                {
+                    DeviceConfigurationSerializer.SaveDeviceConfigurationToFile(writer, configuration, info);
+                }
+                // the save time is no part of the configuration
+                return string.Join("\n", System.Text.Encoding.UTF8.GetString(stream.ToArray()).Split('\n').Where(line => !line.StartsWith("Date=")));
+            }
+        }
+
+        [Fact]
+        public void SaveWritesACfgFileAndLoadPutsItBackIntoDialogAndSensor()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "parameters-" + Guid.NewGuid().ToString("N"));
+            ParametersForm form = Open();
+            Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value = 0.9m;
+            AnswerFileDialog(file);
+            Click(form, "SaveConfigButton");
+            Assert.True(File.Exists(file + ".cfg"));
+
+            Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value = 0.5m;
+            Click(form, "ApplyButton");
+            Assert.Equal(0.5m, ReadBack().Emissivity);
+            AnswerFileDialog(file + ".cfg");
+            Click(form, "LoadConfigButton");
+            Assert.Equal(0.9m, Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value);
+            form.Close();
+            Assert.Equal(0.9m, ReadBack().Emissivity);
+            File.Delete(file + ".cfg");
+        }
+
+        [Fact]
+        public void ConfigurationSavedAndLoadedEqualsTheOneRead()
+        {
+            ParametersForm form = Open();
+            Find<NumericUpDown>(form, "SlopeNumericUpDown").Value = 1.125m;
+            Find<ComboBox>(Find<Control>(form, "ioPinControl1"), "FunctionComboBox").SelectedItem = IOPinFunction.ValidHigh;
+            Find<NumericUpDown>(form, "MinRangeNumericUpdown3").Value = 950m;
+            Click(form, "ApplyButton");
+            form.Close();
+
+            DeviceConfiguration read = device.DeviceConfiguration;
+            var loaded = new DeviceConfiguration();
+            using (var reader = new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(SavedText(read, device.DeviceInfo)))))
+            {
+                Assert.True(DeviceConfigurationSerializer.load(reader, loaded));
+            }
+            Assert.Equal(SavedText(read, device.DeviceInfo), SavedText(loaded, device.DeviceInfo));
+            Assert.Equal(1.125m, loaded.Slope);
+        }
+
+        [Fact]
+        public void FactoryDefaultResetsSensorAndDialog()
+        {
+            ParametersForm form = Open();
+            Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value = 0.7m;
+            Click(form, "ApplyButton");
+            Assert.Equal(0.7m, ReadBack().Emissivity);
+
+            Click(form, "FactoryDefaultButton");
+            Assert.Equal(1m, Find<NumericUpDown>(form, "EmissivityNumericUpDown").Value);
+            form.Close();
+            Assert.Equal(1m, ReadBack().Emissivity);
+        }
+
+        [Fact]
+        public void DistributorCalibrationFromOnePointIsWrittenAndSetAsDefault()
+        {
+            state.Preferences.Cali = true;
+            ParametersForm form = Open();
+            Assert.True(Find<Button>(form, "SetAsDafaultButton").Visible);
+            Find<ComboBox>(form, "fieldCalibrationModeComboBox").SelectedItem = FieldCalibrationMode.OnePoint;
+            Find<NumericUpDown>(form, "p1SetNumericUpDown").Value = 1000m;
+            Find<NumericUpDown>(form, "p1ActualRatioNumericUpDown").Value = 1010m;
+            Assert.Equal(-10m, Find<NumericUpDown>(form, "ratioOffsetDistiNumericUpDown").Value);
+            Assert.Equal(1010, Find<System.Windows.Forms.DataVisualization.Charting.Chart>(form, "fieldCalibrationChart").Series[5].Points[0].YValue);
+
+            Click(form, "SetAsDafaultButton");
+            form.Close();
+            Assert.Equal(-10m, ReadBack().DistiFieldCalibration.RatioOffset);
+            Assert.Equal(new byte[] { 0x5E, 0x10, 0x00, 0x00 }, usb.WriteAndRead(new byte[] { 0x3C, 0xF0, 0x05, 0x00, 0x00, 0x7F, 0xFF, 0xFF, 0xFF }, 4));
+        }
+    }
+}
