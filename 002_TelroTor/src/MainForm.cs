@@ -133,10 +133,9 @@ namespace TelroTor {
 
         public void Start() {
             if (!state.DeviceManager.HasDevicesConnected) {
-                var dialogResult = new DeviceSelectionForm(state).ShowDialog();
-                if (dialogResult != DialogResult.OK) {
-                    return;
-                }
+                // Select in the dialog starts the measurement itself.
+                new DeviceSelectionForm(state).ShowDialog();
+                return;
             }
             StartTime = DateTime.Now;
             state.DeviceManager.LoadConfigurationForConnectedDevices();
@@ -657,10 +656,8 @@ namespace TelroTor {
         }
 
         internal void ApplyNewDevice(Device device) {
-            if (graphDataPositions.ContainsKey(device.Name)) {
-                return;
-            }
-            graphDataPositions.Add(device.Name, 0);
+            // A device connected again is a new Device object, whose data start at position 0.
+            graphDataPositions[device.Name] = 0;
             foreach (SeriesDescriptor seriesDescriptor in device.EnabledSeriesDescriptors) {
                 ApplyGraphOptionChanges(seriesDescriptor);
             }
@@ -1365,7 +1362,7 @@ namespace TelroTor {
             string[] fileList;
             string firmwarePath;
             try {
-                fileList = FTPUtil.GetFileList("ftp://203.0.113.10/telrotor/firmware/", "FTP_USER", "FTP_PASSWORD");
+                fileList = FTPUtil.GetFileList(App.Default.FirmwareServer, "FTP_USER", "FTP_PASSWORD");
                 if (fileList.Length > 0) {
                     firmwarePath = MessageComboBox.ShowDialog("Please Select a Firmware", fileList, "Select Firmware");
                 } else {
@@ -1377,7 +1374,7 @@ namespace TelroTor {
             }
             string localFirmwarePath = Path.GetFileName(firmwarePath);
             try {
-                FTPUtil.DownloadFileFromFtpServer("ftp://203.0.113.10/telrotor/firmware/" + firmwarePath, localFirmwarePath, "FTP_USER", "FTP_PASSWORD");
+                FTPUtil.DownloadFileFromFtpServer(App.Default.FirmwareServer + firmwarePath, localFirmwarePath, "FTP_USER", "FTP_PASSWORD");
                 if (!File.Exists(localFirmwarePath)) {
                     MessageBox.Show(string.Format(Strings.ERROR_FileNotFound, localFirmwarePath));
                 }
