@@ -21,17 +21,17 @@ namespace TelroTor.Tests
 
         public ParametersTests(SensorFixture fixture)
         {
-            if (Settings.Default.Options == null)
+            state = TestState.New();
+            if (state.Preferences.DeviceOptionsList.Count == 0)
             {
-                Settings.Default.Options = new SavedOptions();
+                // as DeviceManager does before the first device is built
+                state.Preferences.DeviceOptionsList.Add(new DeviceOptions());
             }
-            state = new State { Preferences = Settings.Default.Options.Preferences };
             state.Preferences.AutoApply = false;
             state.Preferences.Cali = false;
             state.Preferences.Fahrenheit = false;
             usb = new UsbManager(fixture.Sensor.PortName);
             Assert.True(usb.Open());
-            usb.WriteAndRead(new byte[] { 0xA9, 0x46, 0x41, 0x43, 0x54, 0x44, 0x45, 0x46, 0x41, 0x55, 0x4C, 0x54 }, 1);
             var info = new DeviceInfo();
             info.Load(usb);
             device = new Device(usb, info, state, new DeviceOptions());
@@ -189,6 +189,55 @@ namespace TelroTor.Tests
                 // the save time is no part of the configuration
                 return string.Join("\n", System.Text.Encoding.UTF8.GetString(stream.ToArray()).Split('\n').Where(line => !line.StartsWith("Date=")));
             }
+        }
+
+        [Fact]
+        public void AutoApplyWritesAnEditWithoutApplyButton()
+        {
+            state.Preferences.AutoApply = true;
+            ParametersForm form = Open();
+            Assert.False(Find<Button>(form, "ApplyButton").Visible);
+            // edits within half a second of the last apply are not applied again (mouse wheel)
+            Thread.Sleep(600);
+            Find<NumericUpDown>(form, "SlopeNumericUpDown").Value = 0.975m;
+            form.Close();
+            Assert.Equal(0.975m, ReadBack().Slope);
+        }
+
+        /// <summary>
+        /// Closes the next message box and tells whether one came.
+        /// </summary>
+        private static Func<bool> CloseMessageBox()
+        {
+            bool shown = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    timer.Stop();
+                    shown = true;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return () => shown;
+        }
+
+        [Fact]
+        public void ValueTheSensorDoesNotEchoGivesAMessageAndKeepsTheOldValue()
+        {
+            ParametersForm form = Open();
+            decimal before = ReadBack().UserFieldCalibration.RatioGain;
+            // 1.99999 is sent as FF FF, which the sensor takes for a read: it answers its stored gain
+            Find<NumericUpDown>(form, "RatioFieldCalibrationGainNumericUpDown").Value = 1.99999m;
+            Func<bool> messageShown = CloseMessageBox();
+            Click(form, "ApplyButton");
+            Assert.True(messageShown());
+            Assert.Equal(before, device.DeviceConfiguration.UserFieldCalibration.RatioGain);
+            form.Close();
+            Assert.Equal(before, ReadBack().UserFieldCalibration.RatioGain);
         }
 
         [Fact]
