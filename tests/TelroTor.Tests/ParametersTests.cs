@@ -312,5 +312,41 @@ namespace TelroTor.Tests
             Assert.Equal(-10m, ReadBack().DistiFieldCalibration.RatioOffset);
             Assert.Equal(new byte[] { 0x5E, 0x10, 0x00, 0x00 }, usb.WriteAndRead(new byte[] { 0x3C, 0xF0, 0x05, 0x00, 0x00, 0x7F, 0xFF, 0xFF, 0xFF }, 4));
         }
+
+        [Fact]
+        public void LoopMaintenanceSetsAndReleasesTheOutputCurrents()
+        {
+            var released = new System.Collections.Concurrent.ConcurrentBag<byte>();
+            usb.OnWriteAndRead += (sender, e) =>
+            {
+                if (e.Sent[0] == 0x8F && e.Sent[2] == 0xFF && e.Sent[3] == 0xFF)
+                {
+                    released.Add(e.Sent[1]);
+                }
+            };
+            device.OpenLoopMaintenance();
+            Form form = Application.OpenForms.OfType<LoopMaintenanceForm>().Single();
+            Find<NumericUpDown>(form, "Output1NumericUpDown").Value = 12m;
+            Find<NumericUpDown>(form, "Output2NumericUpDown").Value = 4m;
+            Click(form, "ApplyButton");
+            // the sensor answers a loop register's all-FF value with the current it holds
+            Assert.Equal(new byte[] { 0, 120 }, usb.WriteAndRead(new byte[] { 0x8F, 0x00, 0xFF, 0xFF }, 2));
+            Assert.Equal(new byte[] { 0, 40 }, usb.WriteAndRead(new byte[] { 0x8F, 0x01, 0xFF, 0xFF }, 2));
+            released = new System.Collections.Concurrent.ConcurrentBag<byte>();
+            form.Close();
+            Assert.Equal(new byte[] { 0, 1 }, released.OrderBy(b => b).ToArray());
+        }
+
+        [Fact]
+        public void InformationShowsSerialFirmwareModelAndRanges()
+        {
+            device.OpenInformationForm();
+            Form form = Application.OpenForms.OfType<InformationForm>().Single();
+            Assert.Equal(SensorFixture.SerialNumber.ToString(), Find<TextBox>(form, "SerialTextbox").Text);
+            Assert.Equal(device.DeviceInfo.FirmwareRevision.ToString(), Find<TextBox>(form, "FirmwareTextbox").Text);
+            Assert.Equal(device.DeviceInfo.ModelStrings[0], Find<TextBox>(form, "ModelString1Textbox").Text);
+            Assert.Equal(device.DeviceInfo.ModelInfo.minTemp + " - " + device.DeviceInfo.ModelInfo.maxTemp, Find<TextBox>(form, "TemperatureRangeTextbox").Text);
+            form.Close();
+        }
     }
 }
