@@ -286,9 +286,8 @@ namespace TelroTor
             {
                 Byte[] writeto = ByteUtil.EnumToBytes(source);
                 byte[] result = this.usbManager.WriteAndRead(new byte[] { 111, 0, writeto[0], writeto[1] }, 2);
-                // This test needs both echo bytes to differ before it fails. An echo with only one
-                // byte wrong is accepted, and the cached source is updated anyway.
-                if ((result[0] != writeto[0]) && (result[1] != writeto[1]))
+                // Either echo byte differing is a mismatch, and the cached source stays as it was.
+                if ((result[0] != writeto[0]) || (result[1] != writeto[1]))
                 {
                     throw new IOException();
                 }
@@ -785,9 +784,9 @@ namespace TelroTor
             {
                 Byte[] writeto = ByteUtil.TemperatureToBytes(this.MaxAttenuationNumericUpDown.Value);
                 byte[] result = this.usbManager.WriteAndRead(new byte[] { 18, 0, writeto[0], writeto[1] }, 2);
-                // This test needs both echo bytes to differ before it fails. The cache is then set
-                // from the decoded echo, not from the spin box value.
-                if ((result[0] != writeto[0]) && (result[1] != writeto[1]))
+                // Either echo byte differing is a mismatch. The cache is set from the decoded
+                // echo, not from the spin box value.
+                if ((result[0] != writeto[0]) || (result[1] != writeto[1]))
                 {
                     throw new IOException();
                 }
@@ -799,7 +798,7 @@ namespace TelroTor
             {
                 Byte[] writeto = ByteUtil.EnumToBytes(mAttMode);
                 byte[] result = this.usbManager.WriteAndRead(new byte[] { 18, 1, writeto[0], writeto[1] }, 2);
-                if ((result[0] != writeto[0]) && (result[1] != writeto[1]))
+                if ((result[0] != writeto[0]) || (result[1] != writeto[1]))
                 {
                     throw new IOException();
                 }

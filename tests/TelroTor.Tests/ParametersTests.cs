@@ -43,12 +43,15 @@ namespace TelroTor.Tests
 
         public void Dispose()
         {
+            // the preferences are the saved ones that other tests see too
+            state.Preferences.AutoApply = false;
+            state.Preferences.Cali = false;
             device.StopReading();
             WaitUntil(() => !device.IsReading);
             usb.Close();
         }
 
-        private static void WaitUntil(Func<bool> condition)
+        internal static void WaitUntil(Func<bool> condition)
         {
             var waited = System.Diagnostics.Stopwatch.StartNew();
             while (!condition())
@@ -66,12 +69,12 @@ namespace TelroTor.Tests
             return form;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
+        internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        private static void Click(Control parent, string name)
+        internal static void Click(Control parent, string name)
         {
             Find<Button>(parent, name).PerformClick();
         }
@@ -207,7 +210,7 @@ namespace TelroTor.Tests
         /// <summary>
         /// Closes the next message box and tells whether one came.
         /// </summary>
-        private static Func<bool> CloseMessageBox()
+        internal static Func<bool> CloseMessageBox()
         {
             bool shown = false;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -347,6 +350,140 @@ namespace TelroTor.Tests
             Assert.Equal(device.DeviceInfo.ModelStrings[0], Find<TextBox>(form, "ModelString1Textbox").Text);
             Assert.Equal(device.DeviceInfo.ModelInfo.minTemp + " - " + device.DeviceInfo.ModelInfo.maxTemp, Find<TextBox>(form, "TemperatureRangeTextbox").Text);
             form.Close();
+        }
+    }
+
+    /// <summary>
+    /// A sensor whose echo of a written value has one byte wrong: the dialog must take that for a
+    /// failed write. Its own sensor, as the bytes pass through the test on their way.
+    /// </summary>
+    public class ParametersEchoTests
+    {
+        private readonly State state;
+
+        public ParametersEchoTests()
+        {
+            state = TestState.New();
+            if (state.Preferences.DeviceOptionsList.Count == 0)
+            {
+                state.Preferences.DeviceOptionsList.Add(new DeviceOptions());
+            }
+            state.Preferences.AutoApply = false;
+            state.Preferences.Cali = false;
+        }
+
+        /// <summary>
+        /// Passes the bytes between a new port and the simulated sensor, and changes the first
+        /// byte of the sensor's answer to the command that starts with the given two bytes.
+        /// </summary>
+        private sealed class OneByteWrongEcho : IDisposable
+        {
+            private readonly System.Diagnostics.Process socat;
+
+            public string PortName { get; private set; }
+
+            public OneByteWrongEcho(string sensorPort, byte command, byte sub)
+            {
+                int n = 50;
+                while (File.Exists("/dev/ttyUSB" + n))
+                {
+                    n++;
+                }
+                PortName = "/dev/ttyUSB" + n;
+                string inner = PortName + "p";
+                socat = System.Diagnostics.Process.Start("socat", string.Format("pty,rawer,link={0} pty,rawer,link={1}", PortName, inner));
+                ParametersTests.WaitUntil(() => File.Exists(PortName) && File.Exists(inner));
+                var fromProgram = new FileStream(inner, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                var toProgram = new FileStream(inner, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+                var fromSensor = new FileStream(sensorPort, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                var toSensor = new FileStream(sensorPort, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+                int corrupt = 0;
+                new Thread(() =>
+                {
+                    var last = new byte[4];
+                    int b;
+                    while ((b = ReadByte(fromProgram)) >= 0)
+                    {
+                        Array.Copy(last, 1, last, 0, 3);
+                        last[3] = (byte)b;
+                        // a write of this register: the value is not the all-FF read
+                        if (last[0] == command && last[1] == sub && !(last[2] == 0xFF && last[3] == 0xFF))
+                        {
+                            corrupt = 1;
+                        }
+                        toSensor.WriteByte((byte)b);
+                        toSensor.Flush();
+                    }
+                }) { IsBackground = true }.Start();
+                new Thread(() =>
+                {
+                    int b;
+                    while ((b = ReadByte(fromSensor)) >= 0)
+                    {
+                        if (Interlocked.Exchange(ref corrupt, 0) == 1)
+                        {
+                            b ^= 0x01;
+                        }
+                        toProgram.WriteByte((byte)b);
+                        toProgram.Flush();
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            private static int ReadByte(Stream stream)
+            {
+                try
+                {
+                    return stream.ReadByte();
+                }
+                catch (IOException)
+                {
+                    return -1;
+                }
+            }
+
+            public void Dispose()
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
+        }
+
+        [Theory]
+        [InlineData(0x6F, 0x00)]
+        [InlineData(0x12, 0x00)]
+        [InlineData(0x12, 0x01)]
+        public void EchoWithOneByteWrongGivesAMessage(byte command, byte sub)
+        {
+            using (var sensor = new Sensor(SensorFixture.SerialNumber))
+            using (var proxy = new OneByteWrongEcho(sensor.PortName, command, sub))
+            {
+                var proxied = new UsbManager(proxy.PortName);
+                Assert.True(proxied.Open());
+                var info = new DeviceInfo();
+                info.Load(proxied);
+                var proxiedDevice = new Device(proxied, info, state, new DeviceOptions());
+                var form = new ParametersForm(state, proxiedDevice.DeviceConfiguration, info, proxied, 0, proxiedDevice);
+                form.Show();
+                Application.DoEvents();
+                if (command == 0x6F)
+                {
+                    ParametersTests.Find<ComboBox>(form, "VisualAlarmRangesSourceComboBox").SelectedItem = Source.TempD2;
+                }
+                else if (sub == 0)
+                {
+                    ParametersTests.Find<NumericUpDown>(form, "MaxAttenuationNumericUpDown").Value = 70m;
+                }
+                else
+                {
+                    ParametersTests.Find<ComboBox>(form, "MaxAttenuationComboBox").SelectedItem = MaxAttenuationMode.LastValidValue;
+                }
+                Func<bool> messageShown = ParametersTests.CloseMessageBox();
+                ParametersTests.Click(form, "ApplyButton");
+                Assert.True(messageShown());
+                form.Close();
+                proxied.Close();
+            }
         }
     }
 }
