@@ -13,6 +13,8 @@ namespace TelroTor.Tests
     /// Device.OpenParameterForm makes it (shown without blocking), edited through its controls and
     /// buttons, and the sensor's configuration read back through DeviceConfiguration.load.
     /// </summary>
+    // one at a time with the echo tests: both set the saved preferences and close message boxes
+    [Collection("Parameters dialog")]
     public class ParametersTests : IClassFixture<SensorFixture>, IDisposable
     {
         private readonly UsbManager usb;
@@ -357,6 +359,7 @@ namespace TelroTor.Tests
     /// A sensor whose echo of a written value has one byte wrong: the dialog must take that for a
     /// failed write. Its own sensor, as the bytes pass through the test on their way.
     /// </summary>
+    [Collection("Parameters dialog")]
     public class ParametersEchoTests
     {
         private readonly State state;
@@ -446,6 +449,9 @@ namespace TelroTor.Tests
             {
                 socat.Kill();
                 socat.WaitForExit();
+                // a killed socat leaves its links behind
+                File.Delete(PortName);
+                File.Delete(PortName + "p");
             }
         }
 
