@@ -1,4 +1,8 @@
 using TelroTor.Properties;
+using Xunit;
+
+// The tests share the saved settings, the message boxes and the simulated sensors: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TelroTor.Tests
 {
