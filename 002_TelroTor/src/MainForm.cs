@@ -73,11 +73,13 @@ namespace TelroTor {
             }
 
             UI ui = state.Preferences.UI;
+            ShowTitle(ui.ShowTitle);
+            AlwaysOnTop(ui.AlwaysOnTop);
             PrimaryMenuStrip.Visible = ui.ShowMenu;
             SecondaryToolStrip.Visible = ui.ShowToolBar;
             ShowToolBarCaptions(ui.ShowToolBarCaptions);
             statusStrip1.Visible = ui.ShowStatusBar;
-            diagramControl1.Visible = ui.ShowDiagram;
+            ShowDiagram(ui.ShowDiagram);
             diagramSplitContainer.Panel2Collapsed = ui.ShowDisplay == ShowDisplay.OnTop;
 
             foreach (Device device in state.DeviceManager.ConnectedDevices) {
@@ -722,7 +724,7 @@ namespace TelroTor {
 
         private void saveSnapshotToolStripMenuItem_Click(object sender, EventArgs e) {
             var saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Data Files (*.dat)|*dat";
+            saveFileDialog.Filter = "Data Files (*.dat)|*.dat";
             saveFileDialog.DefaultExt = "dat";
             saveFileDialog.AddExtension = true;
             DialogResult result = saveFileDialog.ShowDialog();
@@ -733,7 +735,7 @@ namespace TelroTor {
 
         private void loadSnapshotToolStripMenuItem_Click(object sender, EventArgs e) {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Data Files (*.dat)|*dat";
+            openFileDialog.Filter = "Data Files (*.dat)|*.dat";
             openFileDialog.DefaultExt = "dat";
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
@@ -768,7 +770,7 @@ namespace TelroTor {
 
         private void saveDiagramInBinaryFormatToolStripMenuItem_Click(object sender, EventArgs e) {
             var saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Data Files (*.bin)|*bin";
+            saveFileDialog.Filter = "Data Files (*.bin)|*.bin";
             saveFileDialog.DefaultExt = "bin";
             saveFileDialog.AddExtension = true;
             DialogResult result = saveFileDialog.ShowDialog();
@@ -780,7 +782,7 @@ namespace TelroTor {
         private void openDiagramInBinaryFormatToolStripMenuItem_Click(object sender, EventArgs e) {
             Stop();
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Data Files (*.bin)|*bin";
+            openFileDialog.Filter = "Data Files (*.bin)|*.bin";
             openFileDialog.DefaultExt = "bin";
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
@@ -1063,6 +1065,9 @@ namespace TelroTor {
             alwaysOnTopToopStripContextItem.Checked = ui.AlwaysOnTop;
             temperatureDisplayRightToolStripContextItem.Checked = ui.ShowDisplay == ShowDisplay.OnRight;
             temperatureDisplayTopToolStripContextItem.Checked = ui.ShowDisplay == ShowDisplay.OnTop;
+            // An empty submenu never opens, so its items are filled with its parent's.
+            fillDigitalToolStripContextItem();
+            fillExternalDisplayToolStripContextItem();
         }
 
         private void viewToolStripMenuItem_DropDownOpening(object sender, EventArgs e) {
@@ -1076,6 +1081,9 @@ namespace TelroTor {
             alwaysOnTopToolStripMenuItem.Checked = ui.AlwaysOnTop;
             temperatureDisplayRightToolStripMenuItem.Checked = ui.ShowDisplay == ShowDisplay.OnRight;
             temperatureDisplayTopToolStripMenuItem.Checked = ui.ShowDisplay == ShowDisplay.OnTop;
+            // An empty submenu never opens, so its items are filled with its parent's.
+            fillDigitalToolStripItem();
+            fillExternalDisplayToolStripItem();
         }
 
         private void statusBarToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1098,7 +1106,7 @@ namespace TelroTor {
         private void ShowDiagram(bool showDiagram) {
             state.Preferences.UI.ShowDiagram = showDiagram;
             diagramControl1.Visible = showDiagram;
-            diagramSplitContainer.Panel2Collapsed = showDiagram;
+            diagramSplitContainer.Panel1Collapsed = !showDiagram;
         }
 
         private void toolStripMenuItem9_Click(object sender, EventArgs e) {
