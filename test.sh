@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 bash stubs/build-stubs.sh
+# links of sensors that ended earlier could point at a pseudo-terminal in use again
+find /dev -maxdepth 1 -name 'ttyUSB*' -xtype l -delete 2>/dev/null || true
 export MONO_IOMAP=all
 export LD_PRELOAD="$PWD/stubs/ptyshim/ptyshim.so"
 xvfb-run -a dotnet test
