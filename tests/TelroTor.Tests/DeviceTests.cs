@@ -7,6 +7,7 @@ using System.Threading;
 using TelroTor.Properties;
 using TelroTor.Util;
 using Xunit;
+using static TelroTor.Tests.Dialogs;
 
 namespace TelroTor.Tests
 {
@@ -42,16 +43,6 @@ namespace TelroTor.Tests
             var info = new DeviceInfo();
             info.Load(usb);
             return new Device(usb, info, state, new DeviceOptions());
-        }
-
-        private static void WaitUntil(Func<bool> condition)
-        {
-            var waited = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(waited.Elapsed.TotalSeconds < 10, "timed out");
-                Thread.Sleep(10);
-            }
         }
 
         private static void Stop(Device device)

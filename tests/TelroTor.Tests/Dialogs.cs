@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -8,8 +10,8 @@ using Xunit;
 namespace TelroTor.Tests
 {
     /// <summary>
-    /// Driving the program's windows from a test: answering a modal dialog, finding a designer
-    /// control, waiting while the window messages are handled.
+    /// Driving the program's windows from a test: answering a modal dialog, closing message boxes,
+    /// finding a designer control, waiting while the window messages are handled.
     /// </summary>
     internal static class Dialogs
     {
@@ -29,6 +31,26 @@ namespace TelroTor.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Closes the message boxes the program shows, keeping their texts.
+        /// </summary>
+        public static System.Windows.Forms.Timer CloseMessageBoxes(List<string> texts)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    // Mono's message box draws its text itself and keeps it in a field.
+                    texts.Add(string.Join("|", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

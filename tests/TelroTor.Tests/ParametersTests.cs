@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using TelroTor.Properties;
 using Xunit;
+using static TelroTor.Tests.Dialogs;
 
 namespace TelroTor.Tests
 {
@@ -69,11 +70,6 @@ namespace TelroTor.Tests
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        internal static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         internal static void Click(Control parent, string name)
@@ -209,27 +205,6 @@ namespace TelroTor.Tests
             Assert.Equal(0.975m, ReadBack().Slope);
         }
 
-        /// <summary>
-        /// Closes the next message box and tells whether one came.
-        /// </summary>
-        internal static Func<bool> CloseMessageBox()
-        {
-            bool shown = false;
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box != null)
-                {
-                    timer.Stop();
-                    shown = true;
-                    box.Close();
-                }
-            };
-            timer.Start();
-            return () => shown;
-        }
-
         [Fact]
         public void ValueTheSensorDoesNotEchoGivesAMessageAndKeepsTheOldValue()
         {
@@ -237,9 +212,12 @@ namespace TelroTor.Tests
             decimal before = ReadBack().UserFieldCalibration.RatioGain;
             // 1.99999 is sent as FF FF, which the sensor takes for a read: it answers its stored gain
             Find<NumericUpDown>(form, "RatioFieldCalibrationGainNumericUpDown").Value = 1.99999m;
-            Func<bool> messageShown = CloseMessageBox();
-            Click(form, "ApplyButton");
-            Assert.True(messageShown());
+            var messages = new System.Collections.Generic.List<string>();
+            using (CloseMessageBoxes(messages))
+            {
+                Click(form, "ApplyButton");
+            }
+            Assert.NotEmpty(messages);
             Assert.Equal(before, device.DeviceConfiguration.UserFieldCalibration.RatioGain);
             form.Close();
             Assert.Equal(before, ReadBack().UserFieldCalibration.RatioGain);
@@ -395,7 +373,7 @@ namespace TelroTor.Tests
                 PortName = "/dev/ttyUSB" + n;
                 string inner = PortName + "p";
                 socat = System.Diagnostics.Process.Start("socat", string.Format("pty,rawer,link={0} pty,rawer,link={1}", PortName, inner));
-                ParametersTests.WaitUntil(() => File.Exists(PortName) && File.Exists(inner));
+                WaitUntil(() => File.Exists(PortName) && File.Exists(inner));
                 var fromProgram = new FileStream(inner, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 var toProgram = new FileStream(inner, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
                 var fromSensor = new FileStream(sensorPort, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -474,19 +452,22 @@ namespace TelroTor.Tests
                 Application.DoEvents();
                 if (command == 0x6F)
                 {
-                    ParametersTests.Find<ComboBox>(form, "VisualAlarmRangesSourceComboBox").SelectedItem = Source.TempD2;
+                    Find<ComboBox>(form, "VisualAlarmRangesSourceComboBox").SelectedItem = Source.TempD2;
                 }
                 else if (sub == 0)
                 {
-                    ParametersTests.Find<NumericUpDown>(form, "MaxAttenuationNumericUpDown").Value = 70m;
+                    Find<NumericUpDown>(form, "MaxAttenuationNumericUpDown").Value = 70m;
                 }
                 else
                 {
-                    ParametersTests.Find<ComboBox>(form, "MaxAttenuationComboBox").SelectedItem = MaxAttenuationMode.LastValidValue;
+                    Find<ComboBox>(form, "MaxAttenuationComboBox").SelectedItem = MaxAttenuationMode.LastValidValue;
                 }
-                Func<bool> messageShown = ParametersTests.CloseMessageBox();
-                ParametersTests.Click(form, "ApplyButton");
-                Assert.True(messageShown());
+                var messages = new System.Collections.Generic.List<string>();
+                using (CloseMessageBoxes(messages))
+                {
+                    ParametersTests.Click(form, "ApplyButton");
+                }
+                Assert.NotEmpty(messages);
                 form.Close();
                 proxied.Close();
             }

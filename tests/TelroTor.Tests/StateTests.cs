@@ -139,26 +139,6 @@ namespace TelroTor.Tests
             Application.DoEvents();
         }
 
-        /// <summary>
-        /// Closes the message boxes the program shows, keeping their texts.
-        /// </summary>
-        private static System.Windows.Forms.Timer CloseMessageBoxes(List<string> texts)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    // Mono's message box draws its text itself and keeps it in a field.
-                    texts.Add(string.Join("|", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void ScanFindsEachSensorAndSelectConnectsOneInPlaceOfTheOther()
         {
@@ -235,7 +215,7 @@ namespace TelroTor.Tests
                 form.Start();
                 Pump(() => goingAway.GraphDataPosition > 0);
                 var messages = new List<string>();
-                using (CloseMessageBoxes(messages))
+                using (Dialogs.CloseMessageBoxes(messages))
                 {
                     leaving.Dispose();
                     Pump(() => messages.Count > 0);
