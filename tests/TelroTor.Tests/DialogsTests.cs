@@ -1,5 +1,10 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Diagram;
@@ -40,7 +45,7 @@ namespace TelroTor.Tests
         public void Dispose()
         {
             state.DeviceManager.Disconnect();
-            foreach (var window in Application.OpenForms.OfType<Form>().Where(f => f is LogUsbCommandsForm || f is IOCurveSelectionForm).ToList())
+            foreach (var window in Application.OpenForms.OfType<Form>().Where(f => f is LogUsbCommandsForm || f is IOCurveSelectionForm || f is DFU_Example.MainForm).ToList())
             {
                 window.Close();
             }
@@ -134,6 +139,64 @@ namespace TelroTor.Tests
             Assert.Equal(2, Field<DiagramControl>("diagramControl1").GraphCount);
             Assert.Equal(2, Field<Panel>("CurrentValueRightPanel").Controls.Count);
             Assert.All(NewTRatioValues(), v => Assert.InRange(v, 940, 1060));
+        }
+
+        [Fact]
+        public void FirmwareUpdateDownloadsTheChosenFileAndHandsItWithTheSensorsPortToTheFlasher()
+        {
+            string root = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs", "start-ftp.sh")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            }
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            App.Default.FirmwareServer = "ftp://127.0.0.1:" + port + "/";
+            var server = Process.Start(new ProcessStartInfo("bash", root + "/stubs/start-ftp.sh " + port) { UseShellExecute = false, RedirectStandardError = true });
+            const string file = "firmware-placeholder.bin";
+            File.Delete(file);
+            try
+            {
+                WaitUntil(() =>
+                {
+                    try
+                    {
+                        new TcpClient("127.0.0.1", port).Close();
+                        return true;
+                    }
+                    catch (SocketException)
+                    {
+                        return false;
+                    }
+                });
+                var listed = new string[0];
+                var messages = new List<string>();
+                WhenShown<MessageComboBox>(dialog =>
+                {
+                    var files = Find<ComboBox>(dialog, "ItemsComboBox");
+                    listed = files.Items.Cast<string>().ToArray();
+                    files.SelectedItem = file;
+                    Find<Button>(dialog, "OkButton").PerformClick();
+                });
+                using (CloseMessageBoxes(messages))
+                {
+                    Click("firmwareUpdateToolStripMenuItem");
+                }
+
+                Assert.Equal(new[] { file }, listed);
+                Assert.Empty(messages);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(root, "stubs", "ftp", file)), File.ReadAllBytes(file));
+                var flasher = Application.OpenForms.OfType<DFU_Example.MainForm>().Single();
+                Assert.Equal(new[] { "Firmware: " + file, "COM port: " + device.PortName }, flasher.Controls.OfType<Label>().Select(l => l.Text));
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+                File.Delete(file);
+            }
         }
 
         [Fact]
