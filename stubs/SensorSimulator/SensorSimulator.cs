@@ -1,6 +1,6 @@
-// Stand-in for the sensor device (a ratio pyrometer on a USB serial port), which this
-// workplace does not have. It answers the byte protocol that the program's Device, DeviceInfo,
-// DeviceConfiguration and parameter dialogs write and read, on its standard input/output;
+// Stand-in for the sensor device, a ratio pyrometer on a USB serial port. It answers the byte
+// protocol that the program's Device, DeviceInfo, DeviceConfiguration and parameter dialogs write
+// and read, on its standard input/output;
 // ../start-sensor.sh puts it behind a pseudo-terminal linked as /dev/ttyUSB<n>.
 //
 // Usage: mono SensorSimulator.exe <serial number> [model word, hex; default 1001]

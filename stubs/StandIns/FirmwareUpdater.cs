@@ -8,8 +8,8 @@ namespace DFU_Example
 {
     public class MainForm : Form
     {
-        private readonly Label comPortLabel = new Label { Dock = DockStyle.Top, AutoSize = true };
-        private readonly Label firmwareLabel = new Label { Dock = DockStyle.Top, AutoSize = true };
+        private readonly Label comPortLabel = new Label { Dock = DockStyle.Top };
+        private readonly Label firmwareLabel = new Label { Dock = DockStyle.Top };
 
         public MainForm()
         {
