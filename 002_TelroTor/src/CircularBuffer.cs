@@ -54,7 +54,7 @@ namespace TelroTor
                 // go to slots 3-4 and two to slots 0-1, leaving nextFree at 2.
                 for(int i =0; i < (os.Length + nextFree - buffer.Length); i++)
                 {
-                    buffer[i] = os[i + nextFree - buffer.Length];
+                    buffer[i] = os[i + buffer.Length - nextFree];
                 }
 
                 // Assumes the batch is no longer than the free space plus the whole buffer; longer

@@ -41,10 +41,12 @@ namespace IniFile {
                     {
                         if (sLine[0] == '[')
                         {
-                            // Everything between '[' and the first ']' becomes the name. A
-                            // duplicate header is appended as a separate section rather than
-                            // merged, and lookups then find the first one.
-                            sSectionText = sLine.Substring(1, sLine.IndexOf(']') - 1);
+                            // Everything between '[' and the first ']' (or the end of a line
+                            // without one) becomes the name. A duplicate header is appended as a
+                            // separate section rather than merged, and lookups then find the
+                            // first one.
+                            int nameEnd = sLine.IndexOf(']');
+                            sSectionText = sLine.Substring(1, (nameEnd > 0 ? nameEnd : sLine.Length) - 1);
                             AddSection(sSectionText);
                         }
                         else
@@ -87,10 +89,11 @@ namespace IniFile {
         public Boolean Equals(MemIniFile dest)
         {
             Boolean b = (this.Sections.Count == dest.Sections.Count);
-            for (int i = 0; i < this.Sections.Count; i++)
+            for (int i = 0; b && i < this.Sections.Count; i++)
             {
                 if (dest.Sections[i].Name != this.Sections[i].Name) b = false;
-                for (int j = 0; j < this.Sections[i].Keys.Count; j++)
+                if (dest.Sections[i].Keys.Count != this.Sections[i].Keys.Count) b = false;
+                for (int j = 0; b && j < this.Sections[i].Keys.Count; j++)
                 {
                     if (dest.Sections[i].Keys[j].Name != this.Sections[i].Keys[j].Name) b = false;
                     if (dest.Sections[i].Keys[j].Value != string.Empty && dest.Sections[i].Keys[j].Value != this.Sections[i].Keys[j].Value) b = false;

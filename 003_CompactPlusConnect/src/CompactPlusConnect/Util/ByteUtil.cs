@@ -46,7 +46,7 @@ namespace CompactPlusConnect.Util {
         /// position+1.
         /// </summary>
         public static double BytesToTemperature(byte[] bytes, int position) {
-            if (bytes.Length < position + 1)
+            if (bytes.Length < position + 2)
                 throw new ArgumentException();
             return (bytes[position] * 256 + bytes[position+1] - 1000)/(10.0);
         }
@@ -139,7 +139,7 @@ namespace CompactPlusConnect.Util {
         }
 
         public static double BytesToDouble(byte[] bytes, int position, int multiplier) {
-            if (bytes.Length < position + 1)
+            if (bytes.Length < position + 2)
                 throw new ArgumentException();
             return (bytes[position] * 256 + bytes[position + 1]) / ((double)multiplier);
         }

@@ -25,7 +25,7 @@ namespace CompactPlusConnect.Util {
 				nextFree = 0;
 				bufferIsFilled = true;
 			}
-			nextFree = (nextFree+1) % buffer.Length;
+			nextFree %= buffer.Length;
 		}
 
 	    public void AddRange(T[] os) {
@@ -40,9 +40,10 @@ namespace CompactPlusConnect.Util {
 	                buffer[i + nextFree] = os[i];
 	            }
 	            for (int i=0;i<os.Length+nextFree-buffer.Length;i++) {
-	                buffer[i] = os[i + nextFree-buffer.Length];
+	                buffer[i] = os[i + buffer.Length - nextFree];
 	            }
 	            nextFree = os.Length + nextFree - buffer.Length;
+	            bufferIsFilled = true;
 	        }
 	    }
 
@@ -59,8 +60,8 @@ namespace CompactPlusConnect.Util {
 				return ret;
 			}
 			if (!bufferIsFilled) {
-				var ret = new T[nextFree-1];
-				Array.Copy(buffer, ret, nextFree-1);
+				var ret = new T[nextFree];
+				Array.Copy(buffer, ret, nextFree);
 				return ret;
 			}
 			else {

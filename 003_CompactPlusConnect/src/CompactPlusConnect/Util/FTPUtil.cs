@@ -33,14 +33,16 @@ namespace CompactPlusConnect.Util {
                 return new string[] {};
             }
 
-            StreamReader sr = new StreamReader(response.GetResponseStream());
-            var res = new List<string>();
-            var line = sr.ReadLine();
-            while (line!=null) {
-                res.Add(line);
-                line = sr.ReadLine();
+            using (response)
+            using (StreamReader sr = new StreamReader(response.GetResponseStream())) {
+                var res = new List<string>();
+                var line = sr.ReadLine();
+                while (line!=null) {
+                    res.Add(line);
+                    line = sr.ReadLine();
+                }
+                return res.ToArray();
             }
-            return res.ToArray();
         }
 
         /// <summary>
@@ -67,7 +69,9 @@ namespace CompactPlusConnect.Util {
             }
 
             Stream responseStream = response.GetResponseStream();
-            // FileMode.Create overwrites any existing file at localDestination.
+            // FileMode.Create overwrites any existing file at localDestination. The response is
+            // closed, with its stream and connection, also when the file or a read fails.
+            using (response)
             using (FileStream writer = new FileStream(localDestination, FileMode.Create)) {
                 long length = response.ContentLength;
                 int bufferSize = 2048;
@@ -82,7 +86,6 @@ namespace CompactPlusConnect.Util {
                     readCount = responseStream.Read(buffer, 0, bufferSize);
                 }
             }
-            response.Close();
         }
 
     }

@@ -21,9 +21,7 @@ namespace TelroTor.Util {
                 nextFree = 0;
                 bufferIsFilled = true;
             }
-            // This advances nextFree a second time after the post-increment in the line above, so
-            // each Add moves the write position by two slots.
-            nextFree = (nextFree + 1) % buffer.Length;
+            nextFree %= buffer.Length;
         }
 
         public void AddRange(T[] os) {
@@ -63,10 +61,9 @@ namespace TelroTor.Util {
                 }
             } else {
                 if (!bufferIsFilled) {
-                    // This copies nextFree - 1 items, one fewer than the slots written before
-                    // nextFree.
-                    T[] res = new T[nextFree - 1];
-                    Array.Copy(buffer, res, nextFree - 1);
+                    // The slots written before nextFree, oldest first.
+                    T[] res = new T[nextFree];
+                    Array.Copy(buffer, res, nextFree);
                     return res;
                 } else {
                     T[] res = new T[buffer.Length];

@@ -38,17 +38,18 @@ namespace TelroTor.Util {
                 // An empty array can mean either an empty directory or a failed request.
                 return new string[0];
             }
-            StreamReader reader = new StreamReader(response.GetResponseStream());
+            using (response)
+            using (StreamReader reader = new StreamReader(response.GetResponseStream())) {
+                List<string> result = new List<string>();
+                // ListDirectory returns one entry name per line. Read until the end of the stream.
+                string line = reader.ReadLine();
+                while (line != null) {
+                    result.Add(line);
+                    line = reader.ReadLine();
+                }
 
-            List<string> result = new List<string>();
-            // ListDirectory returns one entry name per line. Read until the end of the stream.
-            string line = reader.ReadLine();
-            while (line != null) {
-                result.Add(line);
-                line = reader.ReadLine();
+                return result.ToArray();
             }
-
-            return result.ToArray();
         }
 
         public static void DownloadFileFromFtpServer(string remotePath, string localDestination, string username, string password) {
@@ -78,7 +79,9 @@ namespace TelroTor.Util {
 
             Stream responseStream = response.GetResponseStream();
 
-            // FileMode.Create overwrites an existing file at localDestination.
+            // FileMode.Create overwrites an existing file at localDestination. The response is
+            // closed, with its stream and connection, also when the file or a read fails.
+            using (response)
             using (FileStream writer = new FileStream(localDestination, FileMode.Create))
             {
                 long length = response.ContentLength;
@@ -95,8 +98,6 @@ namespace TelroTor.Util {
                     readCount = responseStream.Read(buffer, 0, bufferSize);
                 }
             }
-
-            response.Close();
         }
     }
 }
