@@ -453,6 +453,7 @@ namespace Diagram
                             }
 
                             ((Data)this.data).tracks[i].data[this.xLast].value = avg;
+                            ((Data)this.data).tracks[i].data[this.xLast].state = DataState.Valid;
                             // Any failed store is swallowed per graph, so one short track does not
                             // stop the others from being updated.
                             this.NewValidData = true;
@@ -481,6 +482,7 @@ namespace Diagram
                             double iStart = currentData.tracks[i].data[locXLast].value - locXLast * iDiff;
                             for( j = IFrom + 1; j < this.xLast; j++ ) {
                                 ((Data)this.data).tracks[i].data[j].value = (float)(j * iDiff + iStart);
+                                ((Data)this.data).tracks[i].data[j].state = DataState.Interpolated;
                             }
                         }
                     }
@@ -579,8 +581,8 @@ namespace Diagram
                     int iDiff = newValue - i;
                     // When no earlier valid point exists, every slot before the new one takes the
                     // new value and is marked Interpolated. This gives a flat start instead of
-                    // zeros.
-                    if( i == 0 ) {
+                    // zeros. A valid slot 0 is the previous point of the linear fill below.
+                    if( i == 0 && dda.data[0].state != DataState.Valid ) {
                         if( dda.data[0].state == DataState.Invalid && iDiff >= 1 ) {
                             for( int j = 0; j < newValue; j++ ) {
                                 data = dda.data;
@@ -969,9 +971,11 @@ namespace Diagram
                         return true;
                     } else {
                         string[] xy = line.Split( new char[] {'\t'} );
-                        // The time column is parsed as a TimeSpan. It has to fit the format
-                        // SaveData wrote with the current culture.
-                        TimeSpan ts = TimeSpan.Parse( xy[0] );
+                        // The time column starts with the total hours, which SaveData writes past
+                        // 23; the rest is parsed as a TimeSpan. It has to fit the format SaveData
+                        // wrote with the current culture.
+                        int hoursEnd = xy[0].IndexOf( Application.CurrentCulture.DateTimeFormat.TimeSeparator );
+                        TimeSpan ts = TimeSpan.FromHours( Int32.Parse( xy[0].Substring( 0, hoursEnd ) ) ) + TimeSpan.Parse( "0" + xy[0].Substring( hoursEnd ) );
                         double xValue;
 
                         int i;
@@ -1388,7 +1392,7 @@ namespace Diagram
             set {
                 this.y2ScaleModeExt = value;
                 if( this.OnYScaleModeChanged != null ) {
-                    this.OnYScaleModeChanged( this.yScaleMode, false );
+                    this.OnYScaleModeChanged( this.y2ScaleMode, false );
                 }
                 this.DiagramResize();
             }
@@ -1802,7 +1806,9 @@ namespace Diagram
                     ProcessDiagramPaintEventHandler procDiagPaint = OnProcessDiagramPaint;
                     if( procDiagPaint != null ) {
                         this.YYMin = procDiagPaint( this.yMin );
+                        this.YY2Min = procDiagPaint( this.y2Min );
                         this.YYMax = OnProcessDiagramPaint( this.yMax );
+                        this.YY2Max = procDiagPaint( this.y2Max );
                     } else {
                         this.YYMin = this.yMin;
                         this.YY2Min = this.y2Min;
@@ -2112,7 +2118,7 @@ namespace Diagram
                         // With one decimal or less, the bounds are widened by half a unit and cut
                         // to whole numbers. Example: 12.3..17.8 becomes 11..18.
                         if( this.yDecimal <= 1 ) {
-                            this.yMin = (int)( this.yMin - 0.5 );
+                            this.yMin = Math.Floor( this.yMin - 0.5 );
                             this.yMax = (int)( this.yMax + 0.5 );
                         } else {
                             this.yMin -= 0.2;
@@ -2210,7 +2216,7 @@ namespace Diagram
                                 this.y2Max = y2RangeMax;
                             }
                             if( this.y2Decimal <= 1 ) {
-                                this.y2Min = (int)( this.y2Min - 0.5 );
+                                this.y2Min = Math.Floor( this.y2Min - 0.5 );
                                 this.y2Max = (int)( this.y2Max + 0.5 );
                             } else {
                                 this.y2Min -= 0.2;
@@ -2689,9 +2695,9 @@ namespace Diagram
             // can block painting separately.
             if( (!this.paintLock) && (!this.paintLock2) ) {
                 this.paintLock = true;
+                SolidBrush b = new SolidBrush( Color.White );
                 try {
                     Graphics g = e.Graphics;
-                    SolidBrush b = new SolidBrush( Color.White );
                     Rectangle r = this.ClientRectangle;
                     g.FillRectangle( b, r );
 
@@ -2835,7 +2841,7 @@ namespace Diagram
                                 lastWidth = w;
                                 // Names of primary-axis graphs stack on the left. When a column
                                 // reaches the x axis, it wraps to a new column to the right.
-                                if( this.graphProperties[this.paintOrder[i]].PrimaryYAxis ) {
+                                if( gProp.PrimaryYAxis ) {
                                     g.DrawString( gPropArr[i].Name, this.NamesFont, b, txtPosX, txtPos );
                                     txtPos = sz.Height + txtPos + 2;
                                     if( txtPos > this.Origin.Y ) {
@@ -2859,6 +2865,7 @@ namespace Diagram
                     }
                 } catch( Exception ) {
                 }
+                b.Dispose();
                 // The lock is released even when drawing threw, since all exceptions are caught
                 // above.
                 paintLock = false;
@@ -3268,9 +3275,9 @@ namespace Diagram
                 }
 
                 double y2MinDiff = this.y2MinDiff;
-                // Zoom is applied only while the span exceeds one resolution step plus the minimum
-                // span, as on the primary axis.
-                if( this.y2Diff > this.y2Resolution + y2MinDiff ) {
+                // Zoom-in is applied only while the span exceeds one resolution step plus the
+                // minimum span, as on the primary axis; zoom-out always.
+                if( e.ClickedItem.Name != "toolStripButton_Y2ZoomIn" || this.y2Diff > this.y2Resolution + y2MinDiff ) {
                     this.y2Max = newMax;
                     this.y2Min = newMin;
 

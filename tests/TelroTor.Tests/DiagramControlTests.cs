@@ -91,6 +91,30 @@ namespace TelroTor.Tests
         }
 
         [Fact]
+        public void TextSnapshot_LoadsBackARecordingLongerThanADay()
+        {
+            var d = NewDiagram();
+            d.XResolution = 1000;
+            for (int j = 0; j < 100; j++) {
+                d.Insert(0, j * 1000.0, Value0(j));
+                d.Insert(1, j * 1000.0, Value1(j));
+            }
+            string file = Path.GetTempFileName();
+            try {
+                Assert.True(d.SaveData(file, 1, DateTime.Now, "°C"));
+                var loaded = NewDiagram();
+                using (var fs = File.OpenRead(file)) {
+                    Assert.True(loaded.LoadData(fs, "°C"));
+                }
+                // slot 95 is 26 h 23 min 20 s after the start
+                Assert.Equal(Value0(95), loaded.GetData(0, 95000), 3);
+                Assert.Equal(Value1(95), loaded.GetData(1, 95000), 3);
+            } finally {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void BinarySnapshot_LoadsBackValuesAndGraphNames()
         {
             var types = new Dictionary<string, int> { { "TProc", 2 }, { "THead", 3 } };
@@ -131,6 +155,25 @@ namespace TelroTor.Tests
             Fill(d, 31, 32);
             Assert.Equal(150.2, d.YMax, 6);
             Assert.Equal(-5.2, d.Y2Min, 6);
+
+            // A point several slots after one at time 0: the slots between lie on the line.
+            d = NewDiagram();
+            d.Insert(0, 0.0, 10);
+            d.Insert(0, 0.4, 14);
+            Assert.Equal(12, d.GetData(0, 0.2), 3);
+        }
+
+        [Fact]
+        public void LiveRange_FollowsTheSamplesAveragedByAdd()
+        {
+            var d = NewDiagram();
+            for (int j = 0; j < 30; j++) {
+                d.Add(j * Res, new[] { Value0(j), Value0(j) });
+                d.CurrentTime = j * Res;
+                d.UpdateDiagram();
+            }
+            Assert.Equal(19.8, d.YMin, 6);
+            Assert.Equal(47.2, d.YMax, 6);
         }
 
         [Fact]
@@ -227,6 +270,12 @@ namespace TelroTor.Tests
             // No data: the axes span their ranges less the padding of two resolution steps.
             Assert.Equal("49.98", d.YLabel);
             Assert.Equal("48", d.Y2Label);
+
+            // A handler that transforms the painted values applies to both axes.
+            d.OnProcessDiagramPaint = y => y * 10;
+            d.Clear(0.0, 10, ScaleMode.Local);
+            Assert.Equal("499.80", d.YLabel);
+            Assert.Equal("480", d.Y2Label);
         }
 
         private static IEnumerable<Control> All(Control c)
