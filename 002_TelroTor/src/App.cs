@@ -31,5 +31,36 @@ namespace TelroTor
                 this["FirmwareServer"] = value;
             }
         }
+
+        /// <summary>
+        /// The account the firmware update logs in to that server with.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("FTP_USER")]
+        public string FirmwareUser
+        {
+            get
+            {
+                return (string)this["FirmwareUser"];
+            }
+            set
+            {
+                this["FirmwareUser"] = value;
+            }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("FTP_PASSWORD")]
+        public string FirmwarePassword
+        {
+            get
+            {
+                return (string)this["FirmwarePassword"];
+            }
+            set
+            {
+                this["FirmwarePassword"] = value;
+            }
+        }
     }
 }

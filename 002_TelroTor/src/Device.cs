@@ -350,9 +350,10 @@ namespace TelroTor
         /// </summary>
         private void ReadSynchronously()
         {
-            DefineBurst();
-
+            // Set before DefineBurst, whose error handler clears it to stop the polling.
             KeepReading = true;
+
+            DefineBurst();
 
             const int updateMs = 1; // We want to read the burst data once a ms
 
@@ -710,7 +711,11 @@ namespace TelroTor
         private void StartBurstReading()
         {
             IsReading = true;
-            turnOnBurstMode();
+            if (!turnOnBurstMode())
+            {
+                IsReading = false;
+                return;
+            }
             usbManager.StartAsyncReading(this, EnabledSeriesDescriptors.Count * 2);
         }
 

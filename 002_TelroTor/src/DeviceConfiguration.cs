@@ -183,9 +183,8 @@ namespace TelroTor
 
         public override int GetHashCode()
         {
-            // Falls back to the object's identity hash. Two configurations that Equals reports as
-            // equal can still have different hash codes.
-            return base.GetHashCode();
+            // From values that Equals compares, so configurations it reports equal hash the same.
+            return HashUtil.GetHashCode(Emissivity, Slope, HoldMode, AveragingMode, MainDisplaySource);
         }
     }
 }

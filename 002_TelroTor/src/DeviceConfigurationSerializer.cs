@@ -417,9 +417,7 @@ namespace TelroTor {
             }
             catch (Exception e) {
                 logger.Error(e);
-                // A parse failure here is logged, and the method still returns true, so loading
-                // continues with the remaining lines.
-                return true;
+                return false;
             }
             return true;
         }

@@ -71,7 +71,6 @@ namespace TelroTor {
             try {
                 foreach (var d in devices) {
                     i++;
-                    this.devices.Add(i, d);
                     var r = new DataGridViewRow();
                     r.CreateCells(dataGridView1);
                     r.Cells[NoColumn.Index].Value = i;
@@ -86,6 +85,8 @@ namespace TelroTor {
                         r.Cells[TProcColumn.Index].Value = d.GraphData[d.MainSeriesDescriptor.Name][d.GraphDataPosition - 1].value.ToString();
                     }
                     dataGridView1.Rows.Add(r);
+                    // Only a device with its row, so that the key stays the row index.
+                    this.devices.Add(i, d);
                 }
             }
             catch (Exception ex) {

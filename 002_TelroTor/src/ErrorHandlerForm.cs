@@ -47,9 +47,12 @@ namespace TelroTor {
         }
 
         /// <summary>
-        /// Not logged here; CurrentDomain_UnhandledException logs before calling this.
+        /// Not logged here; CurrentDomain_UnhandledException logs before calling this. As in
+        /// HandleException, the text box is not touched from another thread.
         /// </summary>
         private void HandleThreadException(Exception e) {
+            if (InvokeRequired)
+                return;
             richTextBox1.AppendText("Thread Exception: this really shouldn't happen: \n");
             richTextBox1.AppendText(e.ToString());
         }
@@ -59,8 +62,9 @@ namespace TelroTor {
             if (!debug)
                 return;
 
-            // One shared window: created on the first caught error and reused for later ones.
-            if (instance == null) {
+            // One shared window: created on the first caught error and reused for later ones
+            // until it is closed.
+            if (instance == null || instance.IsDisposed) {
 				instance = new ErrorHandlerForm();
                 instance.Show();
             }
@@ -73,7 +77,7 @@ namespace TelroTor {
             if (!debug)
                 return;
 
-            if (instance == null) {
+            if (instance == null || instance.IsDisposed) {
                 instance = new ErrorHandlerForm();
                 instance.Show();
             }

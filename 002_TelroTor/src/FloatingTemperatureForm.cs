@@ -136,6 +136,7 @@ namespace TelroTor {
                 seriesDescriptor.Color = colorDialog.Color;
                 mainForm.ApplyGraphOptionChanges(seriesDescriptor);
             }
+            colorDialog.Dispose();
         }
 
         private void useContrastColorToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -172,8 +173,8 @@ namespace TelroTor {
                 int k = -10;
                 x = TemperatureLabel.Location.X;
                 y = TemperatureLabel.Location.Y;
-                b = new SolidBrush(TemperatureLabel.ForeColor);
-                e.Graphics.DrawString(TemperatureLabel.Text, TemperatureLabel.Font, b, x + k, y + k);
+                using (b = new SolidBrush(TemperatureLabel.ForeColor))
+                    e.Graphics.DrawString(TemperatureLabel.Text, TemperatureLabel.Font, b, x + k, y + k);
             }
         }
 

@@ -26,9 +26,9 @@ namespace TelroTor
 
                 if (GetGraphName(localizedName, out graphName))
                 {
-                    // Both cultures are reset before returning, so the lookup leaves the thread's
+                    // The culture is reset before returning, so the lookup leaves the thread's
                     // language as it found it.
-                    Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture = originalCulture;
+                    Thread.CurrentThread.CurrentCulture = originalCulture;
                     return graphName;
                 }
             }

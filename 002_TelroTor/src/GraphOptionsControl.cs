@@ -50,6 +50,7 @@ namespace TelroTor
                 NameLabel.ForeColor = colorDialog.Color;
                 seriesDescriptor.Color = colorDialog.Color;
             }
+            colorDialog.Dispose();
             // Runs even when the dialog is cancelled; the descriptor then keeps its color.
             mainForm.ApplyGraphOptionChanges(seriesDescriptor);
 

@@ -259,7 +259,7 @@ namespace TelroTor {
                     }
                 }
             }
-            toolStripSplitContainer.SplitterDistance = toolStripSplitContainer.Size.Width - index * (elementSize.Width + 5);
+            toolStripSplitContainer.SplitterDistance = Math.Max(0, toolStripSplitContainer.Size.Width - index * (elementSize.Width + 5));
             return index;
         }
 
@@ -580,7 +580,7 @@ namespace TelroTor {
 
         private double Minus10Percent(double d) {
             if (Math.Abs(d) > min) {
-                return d * 0.9;
+                return d - Math.Abs(d) * 0.1;
             } else {
                 return d - 10;
             }
@@ -604,7 +604,8 @@ namespace TelroTor {
                     foreach (SeriesDescriptor serie in device.EnabledSeriesDescriptors) {
                         var needFahrenheitConvert = NeedFahrenheitConvert(serie);
                         var graphData = device.GraphData[serie.Name];
-                        for (int i = graphDataPositions[device.Name]; i < devicePosition; i++) {
+                        // The device's buffer is a ring: past its end the new points continue at 0.
+                        for (int i = graphDataPositions[device.Name]; i != devicePosition; i = (i + 1) % graphData.Length) {
                             var p = graphData[i];
                             var time = p.getTimeInSeconds();
                             if (time < 0.0) {
@@ -910,7 +911,7 @@ namespace TelroTor {
                 Device device = state.DeviceManager.SelectedDevice;
                 ComportToolStripStatusLabel.Text = device.PortName + ":" + (device.IsOpen ? Strings.Open : Strings.Closed);
                 DeviceToolStripStatusLabel.Text = device.DeviceInfo.DeviceType + " #" + device.DeviceInfo.SerialNumber + ": " + ResourceEnumConverter.ConvertToString(device.DeviceState);
-                double memcountPerDataPoint = (double)diagramControl1.MaxMemory / (double)diagramControl1.MaxData;
+                double memcountPerDataPoint = diagramControl1.MaxData == 0 ? 80 : (double)diagramControl1.MaxMemory / (double)diagramControl1.MaxData;
                 double memcount = (diagramControl1.XRangeMax - diagramControl1.XRangeMin) * memcountPerDataPoint / MB;
                 MemoryToolStripStatusLabel.Text = memcount.ToString("0.0") + "Mb/" + (diagramControl1.MaxMemory / (double)MB).ToString("0.0") + "Mb";
             }
@@ -1310,7 +1311,7 @@ namespace TelroTor {
                 using (var dataWriter = new StreamWriter(File.Open(dataPath, FileMode.Create))) {
                     var devicePos = device.GraphDataPosition;
                     var data = kvp.Value;
-                    for (int i = devicePos + 1; i < data.Length; i++) {
+                    for (int i = devicePos; i < data.Length; i++) {
                         var temp = data[i];
                         if (temp == null) {
                             break;
@@ -1330,6 +1331,9 @@ namespace TelroTor {
 
         private void logUsbCommandsToolStripMenuItem_Click(object sender, EventArgs e) {
             if (state.DeviceManager.SelectedDevice != null) {
+                if (usbLogger == null) {
+                    usbLogger = new UsbCommandLogger(state.DeviceManager.SelectedDevice);
+                }
                 usbLogger.Show();
             }
         }
@@ -1373,7 +1377,7 @@ namespace TelroTor {
             string[] fileList;
             string firmwarePath;
             try {
-                fileList = FTPUtil.GetFileList(App.Default.FirmwareServer, "FTP_USER", "FTP_PASSWORD");
+                fileList = FTPUtil.GetFileList(App.Default.FirmwareServer, App.Default.FirmwareUser, App.Default.FirmwarePassword);
                 if (fileList.Length > 0) {
                     firmwarePath = MessageComboBox.ShowDialog("Please Select a Firmware", fileList, "Select Firmware");
                 } else {
@@ -1385,12 +1389,14 @@ namespace TelroTor {
             }
             string localFirmwarePath = Path.GetFileName(firmwarePath);
             try {
-                FTPUtil.DownloadFileFromFtpServer(App.Default.FirmwareServer + firmwarePath, localFirmwarePath, "FTP_USER", "FTP_PASSWORD");
+                FTPUtil.DownloadFileFromFtpServer(App.Default.FirmwareServer + firmwarePath, localFirmwarePath, App.Default.FirmwareUser, App.Default.FirmwarePassword);
                 if (!File.Exists(localFirmwarePath)) {
                     MessageBox.Show(string.Format(Strings.ERROR_FileNotFound, localFirmwarePath));
+                    return;
                 }
             } catch (Exception ex3) {
                 state.ShowError(ex3);
+                return;
             }
             var selectedDevice = state.DeviceManager.SelectedDevice;
             var comport = "";

@@ -237,7 +237,7 @@ namespace TelroTor
             // Write smart averaging threshold section
             //
 
-            Decimal threshold2 = FahrenheitConverterUtil.FromFahrenheit(SmartAveragingThresholdNumericUpDown.Value, fahrenheit);
+            Decimal threshold2 = FahrenheitConverterUtil.FromFahrenheitDifference(SmartAveragingThresholdNumericUpDown.Value, fahrenheit);
 
             if (this.deviceConfiguration.SmartAveragingThreshold != threshold2)
             {

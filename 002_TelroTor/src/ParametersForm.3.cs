@@ -117,6 +117,8 @@ namespace TelroTor
 
         private void TemperatureUpdateTimer_Tick(object sender, EventArgs e)
         {
+            if (applyIsDeferred && (DateTime.Now - lastValuesApplied).TotalMilliseconds >= 500)
+                Control_ValueChanged(sender, e);
             int curPos = parent.GraphDataPosition;
             foreach (SeriesDescriptor s in parent.EnabledSeriesDescriptors)
             {
@@ -254,10 +256,15 @@ namespace TelroTor
         
         public void Control_ValueChanged(object sender, EventArgs e)
         {
-            // Work arround for mouse wheel generates multiple events.
+            // Work arround for mouse wheel generates multiple events: a change within half a
+            // second of the last one is applied by the update timer once the half second is over.
             if ((DateTime.Now - lastValuesApplied).TotalMilliseconds < 500)
+            {
+                applyIsDeferred |= state.Preferences.AutoApply && !isFillingDialog;
                 return;
+            }
             lastValuesApplied = DateTime.Now;
+            applyIsDeferred = false;
 
             // Changes made while the dialog is being filled from a configuration must not be sent
             // back to the device, and are only applied when auto-apply is enabled.

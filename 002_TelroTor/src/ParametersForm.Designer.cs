@@ -745,7 +745,7 @@ namespace TelroTor
             this.MainDisplaySourceComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.MainDisplaySourceComboBox, "MainDisplaySourceComboBox");
             this.MainDisplaySourceComboBox.Name = "MainDisplaySourceComboBox";
-            this.MainDisplaySourceComboBox.VisibleChanged += new System.EventHandler(this.Control_ValueChanged);
+            this.MainDisplaySourceComboBox.SelectedIndexChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // MainDisplaySourceLoabel
             // 

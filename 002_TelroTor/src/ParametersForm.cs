@@ -23,6 +23,7 @@ namespace TelroTor
         private bool isFillingDialog;
         private bool unitLabelsHaveBeenAdded;
         private DateTime lastValuesApplied = DateTime.Now;
+        private bool applyIsDeferred;
 
 
 
@@ -257,10 +258,9 @@ namespace TelroTor
             FormUtil.SetNumericUpDown(HoldHysteresisNumericUpDown, ConvertUtil.ConvertDifference(deviceConfiguration.HoldHysteresis, this.fahrenheit));
             FormUtil.SetNumericUpDown(AveragingTimeNumericUpDown, deviceConfiguration.AveragingTime);
 
-            // The smart averaging threshold is converted as an absolute temperature, but its unit
-            // label is in the hysteresis list. The label and the value therefore follow different
-            // conversions.
-            FormUtil.SetNumericUpDown(SmartAveragingThresholdNumericUpDown, ConvertUtil.ConvertTemperature(deviceConfiguration.SmartAveragingThreshold, this.fahrenheit));
+            // The smart averaging threshold is a difference like the hysteresis, whose unit label
+            // it has.
+            FormUtil.SetNumericUpDown(SmartAveragingThresholdNumericUpDown, ConvertUtil.ConvertDifference(deviceConfiguration.SmartAveragingThreshold, this.fahrenheit));
 
             this.AveragingModeComboBox.SelectedIndex = (int)deviceConfiguration.AveragingMode;
 

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.Timers;
 
 namespace TelroTor
@@ -11,7 +11,8 @@ namespace TelroTor
         private System.Timers.Timer timer;
         private Device device;
         private LogUsbCommandsForm form;
-        private Queue<UsbManager.UsbEventArgs> events = new Queue<UsbManager.UsbEventArgs>();
+        // Filled on the device's thread, drained on the timer's.
+        private ConcurrentQueue<UsbManager.UsbEventArgs> events = new ConcurrentQueue<UsbManager.UsbEventArgs>();
 
         public UsbCommandLogger(Device device)
         {
@@ -51,7 +52,7 @@ namespace TelroTor
             if (form != null)
             {
                 UsbManager.UsbEventArgs ev;
-                while (events.Count > 0 && (ev = events.Dequeue()) != null)
+                while (events.TryDequeue(out ev) && ev != null)
                 {
                     // The form can be cleared mid-drain. Any remaining events stay queued.
                     if (form == null)
@@ -64,6 +65,8 @@ namespace TelroTor
 
         internal void OnCloseForm()
         {
+            // The next Show starts a new timer.
+            timer.Dispose();
             this.form = null;
         }
 

@@ -57,7 +57,7 @@ namespace TelroTor
 
         /// <summary>
         /// Compares only Source and the LED entries. Mode, Low, High, Hysteresis and the two
-        /// Normally values are left out here, although GetHashCode includes them.
+        /// Normally values are left out here, and so in GetHashCode.
         /// </summary>
         private bool Equals(VisualAlarm other)
         {
@@ -82,10 +82,12 @@ namespace TelroTor
 
         public override int GetHashCode()
         {
-            // The result of this call is discarded; the returned hash comes from the next line.
-            HashUtil.GetHashCode<Source, VisualAlarmEntry[]>(this.Entries);
+            // From what Equals compares: Source and the entries' contents, in Source order.
+            int hash = HashUtil.GetHashCode(Source);
+            foreach (Source v in Enum.GetValues(typeof(Source)))
+                hash = unchecked(hash * HashUtil.HashingMultiplier + HashUtil.GetHashCode<VisualAlarmEntry>(Entries[v]));
 
-            return HashUtil.GetHashCode(Source, Mode, Low, High, Hysteresis, HighAlarmIsNormally, LowAlarmIsNormally, Entries);
+            return hash;
         }
     }
 

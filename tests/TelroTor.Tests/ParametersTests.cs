@@ -49,6 +49,7 @@ namespace TelroTor.Tests
             // the preferences are the saved ones that other tests see too
             state.Preferences.AutoApply = false;
             state.Preferences.Cali = false;
+            state.Preferences.Fahrenheit = false;
             device.StopReading();
             WaitUntil(() => !device.IsReading);
             usb.Close();
@@ -201,8 +202,29 @@ namespace TelroTor.Tests
             // edits within half a second of the last apply are not applied again (mouse wheel)
             Thread.Sleep(600);
             Find<NumericUpDown>(form, "SlopeNumericUpDown").Value = 0.975m;
-            form.Close();
             Assert.Equal(0.975m, ReadBack().Slope);
+            // ... but once the half second is over
+            Find<NumericUpDown>(form, "SlopeNumericUpDown").Value = 0.95m;
+            Dialogs.WaitUntil(() => device.DeviceConfiguration.Slope == 0.95m);
+
+            Source source = ReadBack().MainDisplaySource == Source.TempD1 ? Source.TempD2 : Source.TempD1;
+            Find<ComboBox>(form, "MainDisplaySourceComboBox").SelectedItem = source;
+            Dialogs.WaitUntil(() => device.DeviceConfiguration.MainDisplaySource == source);
+            form.Close();
+            Assert.Equal(0.95m, ReadBack().Slope);
+            Assert.Equal(source, ReadBack().MainDisplaySource);
+        }
+
+        [Fact]
+        public void InFahrenheitTheSmartAveragingThresholdIsADifference()
+        {
+            state.Preferences.Fahrenheit = true;
+            ParametersForm form = Open();
+            Assert.Equal(ReadBack().SmartAveragingThreshold * 1.8m, Find<NumericUpDown>(form, "SmartAveragingThresholdNumericUpDown").Value);
+            Find<NumericUpDown>(form, "SmartAveragingThresholdNumericUpDown").Value = 9m;
+            Click(form, "ApplyButton");
+            form.Close();
+            Assert.Equal(5m, ReadBack().SmartAveragingThreshold);
         }
 
         [Fact]
@@ -262,6 +284,8 @@ namespace TelroTor.Tests
             }
             Assert.Equal(SavedText(read, device.DeviceInfo), SavedText(loaded, device.DeviceInfo));
             Assert.Equal(1.125m, loaded.Slope);
+            // equal visual alarms, as keys of a set
+            Assert.Contains(loaded.VisualAlarm, new System.Collections.Generic.HashSet<VisualAlarm> { read.VisualAlarm });
         }
 
         [Fact]
