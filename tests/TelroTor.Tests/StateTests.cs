@@ -182,6 +182,10 @@ namespace TelroTor.Tests
             Pump(() => Field<ToolStripStatusLabel>(form, "DeviceToolStripStatusLabel").Text == "CTRatio #1001: Measuring");
             Assert.Equal(sensors.First.PortName + ":" + Strings.Open, Field<ToolStripStatusLabel>(form, "ComportToolStripStatusLabel").Text);
             Assert.True(Field<DiagramControl>(form, "diagramControl1").GraphCount > 0);
+            // the values on top, in a window narrower than their boxes, go on showing
+            Click(form, "viewToolStripMenuItem", "temperatureDisplayTopToolStripMenuItem");
+            form.Width = 300;
+            Pump(() => ValueText(form, device.MainSeriesDescriptor).EndsWith("°C"));
 
             Click(form, "measurementToolStripMenuItem1", "pauseToolStripMenuItem");
             Assert.False(graphTimer.Enabled);
