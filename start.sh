@@ -8,8 +8,8 @@
 # Usage: ./start.sh [serial number ...]
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
-exe="$here/002_TelroTor/bin/Debug/net48/TelroTor.exe"
-[ -f "$exe" ] || dotnet build "$here/002_TelroTor/TelroTor.csproj" -v q -nologo >&2
+exe="$here/TelroTor/bin/Debug/net48/TelroTor.exe"
+[ -f "$exe" ] || dotnet build "$here/TelroTor/TelroTor.csproj" -v q -nologo >&2
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 n=0

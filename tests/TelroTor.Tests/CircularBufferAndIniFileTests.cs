@@ -6,7 +6,7 @@ using Xunit;
 namespace TelroTor.Tests
 {
     /// <summary>
-    /// The ring buffers (the program's and both copies in 003) and the in-memory INI file.
+    /// The ring buffers (the program's, its Util copy and the CompactPlusConnect copy) and the in-memory INI file.
     /// </summary>
     public class CircularBufferAndIniFileTests
     {
