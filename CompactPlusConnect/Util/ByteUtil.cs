@@ -63,7 +63,7 @@ namespace CompactPlusConnect.Util {
             if (bytes.Length == 0)
                 throw new ArgumentException();
             if (bytes.Length == 1)
-                return (int) bytes[0];
+                return bytes[0];
             if (bytes.Length == 2)
                 return bytes[0]*256 + bytes[1];
             if(bytes.Length == 3)
@@ -108,8 +108,7 @@ namespace CompactPlusConnect.Util {
         /// (0x05 0xDC), and the largest value that can be encoded is 65.535.
         /// </summary>
         public static byte[] DecimalToBytes(decimal d, int multiplier) {
-            var bytes = Int16ToBytes((int)(d * multiplier));
-            return bytes;
+            return Int16ToBytes((int)(d * multiplier));
         }
 
         public static byte[] DecimalToBytes(decimal d) {
@@ -125,8 +124,7 @@ namespace CompactPlusConnect.Util {
         }
 
         public static decimal BytesToDecimal(byte[] bytes,int multiplier) {
-            int i = BytesToInt(bytes);
-            return (decimal)i/(decimal)multiplier;
+            return BytesToInt(bytes)/(decimal)multiplier;
         }
 
         public static double BytesToDouble(byte[] bytes) {
@@ -134,8 +132,7 @@ namespace CompactPlusConnect.Util {
         }
 
         public static double BytesToDouble(byte[] bytes,int multiplier) {
-            int i = BytesToInt(bytes);
-            return (double)i / (double)multiplier;
+            return BytesToInt(bytes) / (double)multiplier;
         }
 
         public static double BytesToDouble(byte[] bytes, int position, int multiplier) {
@@ -162,7 +159,7 @@ namespace CompactPlusConnect.Util {
         }
 
         public static byte[] ByteToBytes(byte b) {
-            return new[] {(byte) b};
+            return new[] {b};
         }
 
         /// <summary>
