@@ -98,9 +98,9 @@ namespace CompactPlusConnect.Util {
         private static byte[] CutTheFirstTwoBytes(byte[] bytes) {
             if (bytes.Length < 2 || bytes[0] != 0 || bytes[1] != 0)
                 throw new ArgumentException();
-            var bn = new byte[bytes.Length-2];
-            Array.Copy(bytes, 2, bn, 0, bytes.Length-2);
-            return bn;
+            var copy = new byte[bytes.Length-2];
+            Array.Copy(bytes, 2, copy, 0, bytes.Length-2);
+            return copy;
         }
 
         /// <summary>
@@ -196,10 +196,10 @@ namespace CompactPlusConnect.Util {
             return BitConverter.ToString(bytes);
         }
 
-        public static int BytesToInt(byte[] bytes, int p) {
-            if (bytes.Length < p + 2)
+        public static int BytesToInt(byte[] bytes, int position) {
+            if (bytes.Length < position + 2)
                 throw new ArgumentException();
-            return bytes[p]*256 + bytes[p+1];
+            return bytes[position]*256 + bytes[position+1];
         }
 
         /// <summary>
@@ -210,9 +210,9 @@ namespace CompactPlusConnect.Util {
                 throw new ArgumentOutOfRangeException("Expected bytes.Length be 4, but was " + bytes.Length);
             uint result = 0;
             for (var i = 0; i < 4; ++i) {
-                var tmp = (uint)bytes[i];
-                tmp<<= 8 * (3-i);
-                result += tmp;
+                var part = (uint)bytes[i];
+                part<<= 8 * (3-i);
+                result += part;
             }
             return result;
         }
@@ -221,9 +221,9 @@ namespace CompactPlusConnect.Util {
                 throw new ArgumentOutOfRangeException("Expected bytes.Length be less than 4 + "+startIndex+" , but was " + bytes.Length);
             uint result = 0;
             for (var i = startIndex; i < 4+startIndex; ++i) {
-                var tmp = (uint)bytes[i];
-                tmp <<= 8 * (3 - (i - startIndex));
-                result += tmp;
+                var part = (uint)bytes[i];
+                part <<= 8 * (3 - (i - startIndex));
+                result += part;
             }
             return result;
         }
