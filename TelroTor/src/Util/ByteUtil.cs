@@ -74,8 +74,7 @@ namespace TelroTor.Util
         /// Throws if the integer is not a defined member of T.
         /// </summary>
         public static T BytesToEnum<T>(byte[] bytes) {
-            int value = BytesToInt(bytes);
-            return EnumUtil.Get<T>(value);
+            return EnumUtil.Get<T>(BytesToInt(bytes));
         }
 
         /// <summary>
@@ -139,8 +138,7 @@ namespace TelroTor.Util
         public static byte[] DecimalToBytes(decimal d, int multiplier) {
             // 0.1 with the multiplier 1000 gives 100 = 00-64. The cast truncates, and results
             // outside 0..65535 throw.
-            byte[] res = Int16ToBytes((int)(d * multiplier));
-            return res;
+            return Int16ToBytes((int)(d * multiplier));
         }
 
         public static byte[] DecimalToBytes(decimal d) {
@@ -234,7 +232,7 @@ namespace TelroTor.Util
             UInt32 retVal = 0;
             for (int i = 0; i < 4; i++)
             {
-                UInt32 part = (UInt32)bytes[i];
+                UInt32 part = bytes[i];
                 // Byte 0 goes to bits 24 to 31, so 01-00-00-00 gives 16777216. There is no sign,
                 // unlike the four-byte BytesToInt.
                 part <<= ((3-i) * 8);
