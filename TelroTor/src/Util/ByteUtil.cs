@@ -213,13 +213,13 @@ namespace TelroTor.Util
             return BitConverter.ToString(bytes);
         }
 
-        public static int BytesToInt(byte[] bytes, int p) {
-            // Reads an unsigned big-endian 16-bit value at p; any further bytes are ignored.
-            if (bytes.Length < p + 2) {
+        public static int BytesToInt(byte[] bytes, int position) {
+            // Reads an unsigned big-endian 16-bit value at position; any further bytes are ignored.
+            if (bytes.Length < position + 2) {
                 throw new System.ArgumentException();
             }
 
-            return bytes[p] * 256 + bytes[p + 1];
+            return bytes[position] * 256 + bytes[position + 1];
         }
 
         public static UInt32 BytesToUInt32(byte[] bytes)
