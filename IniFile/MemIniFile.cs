@@ -169,8 +169,7 @@ namespace IniFile {
 					for(int intKey = 0; intKey < Sections[intSection].Keys.Count; intKey++) {
 						if(Sections[intSection].Keys[intKey].Name.ToUpper() == strKey.ToUpper()) {
 							try {
-								int result = Convert.ToInt32(Sections[intSection].Keys[intKey].Value);
-								return result;
+								return Convert.ToInt32(Sections[intSection].Keys[intKey].Value);
 							} catch (Exception) {
 								return intDefault;
 							}
