@@ -88,18 +88,18 @@ namespace IniFile {
         /// </summary>
         public Boolean Equals(MemIniFile dest)
         {
-            Boolean b = (this.Sections.Count == dest.Sections.Count);
-            for (int i = 0; b && i < this.Sections.Count; i++)
+            Boolean equal = (this.Sections.Count == dest.Sections.Count);
+            for (int i = 0; equal && i < this.Sections.Count; i++)
             {
-                if (dest.Sections[i].Name != this.Sections[i].Name) b = false;
-                if (dest.Sections[i].Keys.Count != this.Sections[i].Keys.Count) b = false;
-                for (int j = 0; b && j < this.Sections[i].Keys.Count; j++)
+                if (dest.Sections[i].Name != this.Sections[i].Name) equal = false;
+                if (dest.Sections[i].Keys.Count != this.Sections[i].Keys.Count) equal = false;
+                for (int j = 0; equal && j < this.Sections[i].Keys.Count; j++)
                 {
-                    if (dest.Sections[i].Keys[j].Name != this.Sections[i].Keys[j].Name) b = false;
-                    if (dest.Sections[i].Keys[j].Value != string.Empty && dest.Sections[i].Keys[j].Value != this.Sections[i].Keys[j].Value) b = false;
+                    if (dest.Sections[i].Keys[j].Name != this.Sections[i].Keys[j].Name) equal = false;
+                    if (dest.Sections[i].Keys[j].Value != string.Empty && dest.Sections[i].Keys[j].Value != this.Sections[i].Keys[j].Value) equal = false;
                 }
             }
-            return b;
+            return equal;
         }
         public void Save()
         {
