@@ -1978,8 +1978,8 @@ namespace Diagram
         {
             try {
                 int newBigvalue, newSmallvalue;
-                int maxX, minX, maxY, minY;				
-                double scrollFactorX;
+                int maxY, minY, maxY2, minY2;				
+                double scrollFactor;
 
 
                 if( this.yRangeDiff != 0 ) {
@@ -1993,15 +1993,15 @@ namespace Diagram
                     // Scroll units per y unit. The bar is inverted, because its top shows the
                     // highest values. Example: a range of 0..100 at resolution 0.1 gives a bar of
                     // 0..1000, so 10 units per y unit.
-                    scrollFactorX = (double)(vScrollBarY1.Maximum - vScrollBarY1.Minimum) / this.yRangeDiff;
-                    vScrollBarY1.LargeChange = (int)(this.yDiff * scrollFactorX);
-                    minX = (int)((this.yMin - this.yRangeMin) * scrollFactorX);
-                    maxX = this.vScrollBarY1.Maximum - minX;
-                    // Placing the thumb at Maximum - minX - LargeChange puts higher y values at
+                    scrollFactor = (double)(vScrollBarY1.Maximum - vScrollBarY1.Minimum) / this.yRangeDiff;
+                    vScrollBarY1.LargeChange = (int)(this.yDiff * scrollFactor);
+                    minY = (int)((this.yMin - this.yRangeMin) * scrollFactor);
+                    maxY = this.vScrollBarY1.Maximum - minY;
+                    // Placing the thumb at Maximum - minY - LargeChange puts higher y values at
                     // the top of the bar.
-                    vScrollBarY1.Value = maxX - vScrollBarY1.LargeChange;
+                    vScrollBarY1.Value = maxY - vScrollBarY1.LargeChange;
 
-                    newBigvalue = (int)((this.yDist * scrollFactorX) / 10);
+                    newBigvalue = (int)((this.yDist * scrollFactor) / 10);
                     // The small step is a tenth of a grid step in scroll units, at least 3.
                     newSmallvalue = (3 > newBigvalue) ? 3 : newBigvalue;
                     vScrollBarY1.SmallChange = newSmallvalue;
@@ -2014,13 +2014,13 @@ namespace Diagram
                     }
                     catch( Exception ) {
                     }
-                    scrollFactorX = (double)(vScrollBarY2.Maximum - vScrollBarY2.Minimum) / this.y2RangeDiff;
-                    vScrollBarY2.LargeChange = (int)(this.y2Diff * scrollFactorX);
-                    minY = (int)((this.y2Min - this.y2RangeMin) * scrollFactorX);
-                    maxY = this.vScrollBarY2.Maximum - minY;
-                    vScrollBarY2.Value = maxY - vScrollBarY2.LargeChange;
+                    scrollFactor = (double)(vScrollBarY2.Maximum - vScrollBarY2.Minimum) / this.y2RangeDiff;
+                    vScrollBarY2.LargeChange = (int)(this.y2Diff * scrollFactor);
+                    minY2 = (int)((this.y2Min - this.y2RangeMin) * scrollFactor);
+                    maxY2 = this.vScrollBarY2.Maximum - minY2;
+                    vScrollBarY2.Value = maxY2 - vScrollBarY2.LargeChange;
 
-                    newBigvalue = (int)((this.y2Dist * scrollFactorX) / 10);
+                    newBigvalue = (int)((this.y2Dist * scrollFactor) / 10);
                     newSmallvalue = (2 > newBigvalue) ? 2 : newBigvalue;
                     vScrollBarY2.SmallChange = newSmallvalue;
                 }
@@ -2034,13 +2034,13 @@ namespace Diagram
                     }
 
                     // This is integer division, so the factor is a whole number.
-                    scrollFactorX = ( this.scrollBarX.Maximum - this.scrollBarX.Minimum ) / this.xRangeDiff;
-                    this.scrollBarX.LargeChange = (int)(this.xDiff * scrollFactorX);
-                    this.scrollBarX.Value = (int)(this.xMin * scrollFactorX);
+                    scrollFactor = ( this.scrollBarX.Maximum - this.scrollBarX.Minimum ) / this.xRangeDiff;
+                    this.scrollBarX.LargeChange = (int)(this.xDiff * scrollFactor);
+                    this.scrollBarX.Value = (int)(this.xMin * scrollFactor);
 
                     int maxXtmp = Math.Min( xLastStored, xMax );
                     int tmpx = maxXtmp - this.xMin;
-                    double tmpy = tmpx * scrollFactorX;
+                    double tmpy = tmpx * scrollFactor;
                     // The arrow step is about one tenth of a control width worth of the visible
                     // stored data, at least 1.
                     this.scrollBarX.SmallChange = (1 > ((int)(tmpy / this.Width * 10))) ? 1 :
