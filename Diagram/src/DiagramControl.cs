@@ -2909,21 +2909,21 @@ namespace Diagram
             // window.
             this.XScaleMode = ScaleMode.Manual;
 
-            int value, LargeChange;
-            double Calc;
+            int newXMin, newXMax;
+            double scrollFactor;
 
             // Integer division gives scroll units per slot. Both values are slots here, so the
             // factor is normally 1.
-            Calc = ( scrollBarX.Maximum - scrollBarX.Minimum ) / this.xRangeDiff;
-            value = (int) (e.NewValue / Calc);
+            scrollFactor = ( scrollBarX.Maximum - scrollBarX.Minimum ) / this.xRangeDiff;
+            newXMin = (int) (e.NewValue / scrollFactor);
 
-            LargeChange = ( (int) (this.scrollBarX.LargeChange / Calc) ) + value;
+            newXMax = ( (int) (this.scrollBarX.LargeChange / scrollFactor) ) + newXMin;
 
             // A thumb pushed past the end is snapped back. No range is set on that event.
             if( ( e.NewValue + this.scrollBarX.LargeChange ) > scrollBarX.Maximum ) {
                 e.NewValue = scrollBarX.Maximum - scrollBarX.LargeChange;
-            } else if( ( value != this.xMin ) && ( LargeChange != this.xMax ) ) {
-                SetRange( value, LargeChange );
+            } else if( ( newXMin != this.xMin ) && ( newXMax != this.xMax ) ) {
+                SetRange( newXMin, newXMax );
             }
         }
 
