@@ -2989,16 +2989,16 @@ namespace Diagram
             }
 
             try {
-                double Calc = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
+                double scrollFactor = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
                 // The bar is inverted, so the window's bottom is found from the distance to
                 // Maximum.
-                double newMin = ( this.vScrollBarY1.Maximum - localGenBigValue - this.vScrollBarY1.LargeChange ) / Calc + yRangeMin;
+                double newMin = ( this.vScrollBarY1.Maximum - localGenBigValue - this.vScrollBarY1.LargeChange ) / scrollFactor + yRangeMin;
                 // LargeChange 0 would give a zero span, so it is raised to 1.
                 if( this.vScrollBarY1.LargeChange == 0 ) {
                     this.vScrollBarY1.LargeChange = 1;
                 }
 
-                double newMax = (this.vScrollBarY1.LargeChange / Calc ) + newMin;
+                double newMax = (this.vScrollBarY1.LargeChange / scrollFactor ) + newMin;
 
                 if( ( newMin != this.yMin ) || ( newMax != this.yMax ) ) {
                     this.yMax = newMax;
@@ -3059,10 +3059,10 @@ namespace Diagram
             }
 
             try {
-                double Calc = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
-                vScrollBarY1.LargeChange = (int)(this.yDiff * Calc);
+                double scrollFactor = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
+                vScrollBarY1.LargeChange = (int)(this.yDiff * scrollFactor);
 
-                int minY = (int)( ( this.yMin - this.yRangeMin ) * Calc );
+                int minY = (int)( ( this.yMin - this.yRangeMin ) * scrollFactor );
                 int maxY = vScrollBarY1.Maximum - minY;
 
                 vScrollBarY1.Value = maxY - vScrollBarY1.LargeChange;
@@ -3114,10 +3114,10 @@ namespace Diagram
 
             //holen vertikalen scrollbar und setzen an das aktuelle yMin
             try {
-                double Calc = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
+                double scrollFactor = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
 
-                vScrollBarY1.LargeChange = (int)(this.yDiff * Calc);
-                int minY = (int)( ( this.yMin - this.yRangeMin ) * Calc );
+                vScrollBarY1.LargeChange = (int)(this.yDiff * scrollFactor);
+                int minY = (int)( ( this.yMin - this.yRangeMin ) * scrollFactor );
                 int maxY = vScrollBarY1.Maximum - minY;
 
                 vScrollBarY1.Value = maxY - vScrollBarY1.LargeChange;
@@ -3194,13 +3194,13 @@ namespace Diagram
             }
 
             try {
-                double Calc = ( this.vScrollBarY2.Maximum - this.vScrollBarY2.Minimum ) / this.y2RangeDiff;
-                double newMin = ( this.vScrollBarY2.Maximum - localGenBigValue - this.vScrollBarY2.LargeChange ) / Calc + y2RangeMin;
+                double scrollFactor = ( this.vScrollBarY2.Maximum - this.vScrollBarY2.Minimum ) / this.y2RangeDiff;
+                double newMin = ( this.vScrollBarY2.Maximum - localGenBigValue - this.vScrollBarY2.LargeChange ) / scrollFactor + y2RangeMin;
                 if( this.vScrollBarY2.LargeChange == 0 ) {
                     this.vScrollBarY2.LargeChange = 1;
                 }
 
-                double newMax = (this.vScrollBarY2.LargeChange / Calc ) + newMin;
+                double newMax = (this.vScrollBarY2.LargeChange / scrollFactor ) + newMin;
 
                 if( ( newMin != this.y2Min ) || ( newMax != this.y2Max ) ) {
                     this.y2Max = newMax;
@@ -3294,10 +3294,10 @@ namespace Diagram
                     this.DiagramResize();
                 }
                 try {
-                    double Calc = ( this.vScrollBarY2.Maximum - this.vScrollBarY2.Minimum ) / this.y2RangeDiff;
-                    vScrollBarY2.LargeChange = (int)(this.y2Diff * Calc);
+                    double scrollFactor = ( this.vScrollBarY2.Maximum - this.vScrollBarY2.Minimum ) / this.y2RangeDiff;
+                    vScrollBarY2.LargeChange = (int)(this.y2Diff * scrollFactor);
 
-                    int minY = (int)( ( this.y2Min - this.y2RangeMin ) * Calc );
+                    int minY = (int)( ( this.y2Min - this.y2RangeMin ) * scrollFactor );
                     int maxY = vScrollBarY2.Maximum - minY;
 
                     vScrollBarY2.Value = maxY - vScrollBarY2.LargeChange;
