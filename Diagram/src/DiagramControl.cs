@@ -2983,16 +2983,16 @@ namespace Diagram
         {
             // The thumb value is capped to the last valid position before the y window is derived
             // from it.
-            int localGenBigValue = e.NewValue;
-            if( localGenBigValue > vScrollBarY1.Maximum - vScrollBarY1.LargeChange ) {
-                localGenBigValue = vScrollBarY1.Maximum - vScrollBarY1.LargeChange;
+            int thumbValue = e.NewValue;
+            if( thumbValue > vScrollBarY1.Maximum - vScrollBarY1.LargeChange ) {
+                thumbValue = vScrollBarY1.Maximum - vScrollBarY1.LargeChange;
             }
 
             try {
                 double scrollFactor = ( this.vScrollBarY1.Maximum - this.vScrollBarY1.Minimum ) / this.yRangeDiff;
                 // The bar is inverted, so the window's bottom is found from the distance to
                 // Maximum.
-                double newMin = ( this.vScrollBarY1.Maximum - localGenBigValue - this.vScrollBarY1.LargeChange ) / scrollFactor + yRangeMin;
+                double newMin = ( this.vScrollBarY1.Maximum - thumbValue - this.vScrollBarY1.LargeChange ) / scrollFactor + yRangeMin;
                 // LargeChange 0 would give a zero span, so it is raised to 1.
                 if( this.vScrollBarY1.LargeChange == 0 ) {
                     this.vScrollBarY1.LargeChange = 1;
@@ -3188,14 +3188,14 @@ namespace Diagram
 
         private void vScrollBarY2_Scroll( object sender, ScrollEventArgs e )
         {
-            int localGenBigValue = e.NewValue;
-            if( localGenBigValue > vScrollBarY2.Maximum - vScrollBarY2.LargeChange ) {
-                localGenBigValue = vScrollBarY2.Maximum - vScrollBarY2.LargeChange;
+            int thumbValue = e.NewValue;
+            if( thumbValue > vScrollBarY2.Maximum - vScrollBarY2.LargeChange ) {
+                thumbValue = vScrollBarY2.Maximum - vScrollBarY2.LargeChange;
             }
 
             try {
                 double scrollFactor = ( this.vScrollBarY2.Maximum - this.vScrollBarY2.Minimum ) / this.y2RangeDiff;
-                double newMin = ( this.vScrollBarY2.Maximum - localGenBigValue - this.vScrollBarY2.LargeChange ) / scrollFactor + y2RangeMin;
+                double newMin = ( this.vScrollBarY2.Maximum - thumbValue - this.vScrollBarY2.LargeChange ) / scrollFactor + y2RangeMin;
                 if( this.vScrollBarY2.LargeChange == 0 ) {
                     this.vScrollBarY2.LargeChange = 1;
                 }
