@@ -830,7 +830,7 @@ namespace Diagram
                 sw.WriteLine();
                 // Builds a time column like 01:02:05.5000, with hours, minutes and seconds in two
                 // digits and four digits of fractions, using culture separators.
-                string str = "{0:00}" + Application.CurrentCulture.DateTimeFormat.TimeSeparator
+                string timeFormat = "{0:00}" + Application.CurrentCulture.DateTimeFormat.TimeSeparator
                              + "{1:00}" + Application.CurrentCulture.DateTimeFormat.TimeSeparator
                              + "{2:00}" + Application.CurrentCulture.NumberFormat.NumberDecimalSeparator
                              + "{3:0000}" + "\t";
@@ -843,18 +843,18 @@ namespace Diagram
                     double x = this.XResolution * j;
                     // TimeSpan ticks are 100 ns, so seconds are multiplied by 10,000,000. Example:
                     // 3725.5 s becomes 37,255,000,000 ticks.
-                    TimeSpan ts = new TimeSpan( (long)( ( x + sPos ) * 10000000 ) );
-                    object[] objArray2 = new object[4];
+                    TimeSpan ts = new TimeSpan( (long)( ( x + sPos ) * TimeSpan.TicksPerSecond ) );
+                    object[] timeParts = new object[4];
                     // TotalHours is used so spans over a day are written as hours, not wrapped to
                     // 0..23.
-                    objArray2[0] = (int)ts.TotalHours;
-                    objArray2[1] = ts.Minutes;
-                    objArray2[2] = ts.Seconds;
+                    timeParts[0] = (int)ts.TotalHours;
+                    timeParts[1] = ts.Minutes;
+                    timeParts[2] = ts.Seconds;
                     // The part of a second left over, as a fraction. Multiplied by 10000 it fills
                     // the four fraction digits. Example: 0.5 s becomes 5000.
-                    double ticks = ((double)(ts.Ticks % TimeSpan.TicksPerSecond)) / 10000000;
-                    objArray2[3] = (int)(ticks * 10000);
-                    sw.Write( string.Format( str, objArray2 ) );
+                    double fraction = ((double)(ts.Ticks % TimeSpan.TicksPerSecond)) / TimeSpan.TicksPerSecond;
+                    timeParts[3] = (int)(fraction * 10000);
+                    sw.Write( string.Format( timeFormat, timeParts ) );
 
                     for( i = 0; i < this.GraphCount; i++ ) {
                         double v = this.GetData( i, x );
