@@ -1993,7 +1993,7 @@ namespace Diagram
                     // Scroll units per y unit. The bar is inverted, because its top shows the
                     // highest values. Example: a range of 0..100 at resolution 0.1 gives a bar of
                     // 0..1000, so 10 units per y unit.
-                    scrollFactor = (double)(vScrollBarY1.Maximum - vScrollBarY1.Minimum) / this.yRangeDiff;
+                    scrollFactor = (vScrollBarY1.Maximum - vScrollBarY1.Minimum) / this.yRangeDiff;
                     vScrollBarY1.LargeChange = (int)(this.yDiff * scrollFactor);
                     minY = (int)((this.yMin - this.yRangeMin) * scrollFactor);
                     maxY = this.vScrollBarY1.Maximum - minY;
@@ -2014,7 +2014,7 @@ namespace Diagram
                     }
                     catch( Exception ) {
                     }
-                    scrollFactor = (double)(vScrollBarY2.Maximum - vScrollBarY2.Minimum) / this.y2RangeDiff;
+                    scrollFactor = (vScrollBarY2.Maximum - vScrollBarY2.Minimum) / this.y2RangeDiff;
                     vScrollBarY2.LargeChange = (int)(this.y2Diff * scrollFactor);
                     minY2 = (int)((this.y2Min - this.y2RangeMin) * scrollFactor);
                     maxY2 = this.vScrollBarY2.Maximum - minY2;
@@ -2967,13 +2967,13 @@ namespace Diagram
             newRangeMin = Math.Max( newRangeMin, this.xRangeMin );
             newRangeMax = Math.Min( newRangeMax, this.xRangeMax );
 
-            this.SetRange( (int) (newRangeMin ), (int) ( newRangeMax ) );
+            this.SetRange( newRangeMin, newRangeMax );
         }
 
         private void toolStripButtonXZoomFull_Click( object sender, EventArgs e )
         {
             this.XScaleMode = ScaleMode.Manual;
-            this.SetRange( (int) (this.xRangeMin ), (int) (this.xRangeMax ) );
+            this.SetRange( this.xRangeMin, this.xRangeMax );
         }
 
         /// <summary>
