@@ -1524,8 +1524,7 @@ namespace Diagram
             set {
                 // One Y axis hides the second axis panel. DiagramResize also uses the flag for the
                 // right margin.
-                byte vis = value ? (byte)0 : (byte)1;
-                this.panel1.Visible = vis!=0;
+                this.panel1.Visible = !value;
                 this.useOneYAxis = value;
             }
         }
@@ -1645,8 +1644,7 @@ namespace Diagram
                     } else {
                         d = ( ymin - ((Data)this.DataRef).tracks[Index].data[x2].value ) * iY;
                     }
-                    double y;
-                    y = d;
+                    double y = d;
                     int min = (int) y;
                     int tmpY1 = (int) y;
                     int x2min = x2;
@@ -2073,8 +2071,7 @@ namespace Diagram
             int realMax = Math.Max( this.xExcludeRanging, this.xMin );
             // Range finding stops at the last stored slot, so allocated but unwritten slots are
             // skipped.
-            int xMaxr = Math.Min( xLastStored, this.xMax );
-            int xTo = xMaxr;
+            int xTo = Math.Min( xLastStored, this.xMax );
             int xFrom = Math.Min( realMax, xTo );
 
             bool needRepaint = false;
@@ -2769,8 +2766,7 @@ namespace Diagram
                         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
                         string s = String.Format( XFormat, ( (((Data)this.DataRef).xOffs + this.xMin) * this.xResolution ) + ( this.xDist * imax ) );
-                        int currWidth = TextRenderer.MeasureText( s, this.Font ).Width;
-                        int width = currWidth;
+                        int width = TextRenderer.MeasureText( s, this.Font ).Width;
                         // Every label except the last is centred on its tick. The last one is also
                         // centred when placing it left of the tick would overlap the previous
                         // label.
@@ -2821,8 +2817,7 @@ namespace Diagram
                         g.DrawString( "[s]", this.NamesFont, b, EndP.X - 35, Origin.Y - 30 );
                         g.DrawString( "[" + this.primaryAxisUnit + "]", this.NamesFont, b, Origin.X + 5, EndP.Y + 5 );
                         if( !useOneYAxis ) {
-                            float x2 = EndP.X;
-                            g.DrawString( "[" + this.secondaryAxisUnit + "]", this.NamesFont, b, x2 - sz.Width, EndP.Y + 5 );
+                            g.DrawString( "[" + this.secondaryAxisUnit + "]", this.NamesFont, b, EndP.X - sz.Width, EndP.Y + 5 );
                         }
 
                         GraphProperties[] gPropArr = this.graphProperties;
