@@ -1188,10 +1188,10 @@ namespace Diagram
                 double tempYMin = Math.Min( Math.Max( value, this.yRangeMin ), this.yRangeMax );
                 this.yMin = tempYMin;
 
-                double temYMax = Math.Max( tempYMin, this.yMax );
-                this.yMax = temYMax;
+                double tempYMax = Math.Max( tempYMin, this.yMax );
+                this.yMax = tempYMax;
 
-                this.yDiff = temYMax - tempYMin;
+                this.yDiff = tempYMax - tempYMin;
                 this.DiagramResize();
             }
         }
@@ -2068,11 +2068,11 @@ namespace Diagram
 
             // Range finding starts no earlier than XExcludeRanging. Samples before it never
             // influence automatic y scaling.
-            int realMax = Math.Max( this.xExcludeRanging, this.xMin );
+            int rangeStart = Math.Max( this.xExcludeRanging, this.xMin );
             // Range finding stops at the last stored slot, so allocated but unwritten slots are
             // skipped.
             int xTo = Math.Min( xLastStored, this.xMax );
-            int xFrom = Math.Min( realMax, xTo );
+            int xFrom = Math.Min( rangeStart, xTo );
 
             bool needRepaint = false;
 
