@@ -544,15 +544,15 @@ namespace Diagram
 
             // The track is fetched outside the try, so an index outside 0..GraphCount-1 throws to
             // the caller instead of being swallowed.
-            DataTrack dda = ((Data)this.data).tracks[index];
+            DataTrack track = ((Data)this.data).tracks[index];
             try {
                 // The slot is rounded the same way as in Add, so both methods map one time to the
                 // same slot.
                 int newValue = (int)(x / xResolution + 0.5) - ((Data)this.data).xOffs;
                 this.AllocMem( newValue );
                 try {
-                    dda.data[newValue].value = (float)y;
-                    dda.data[newValue].state = DataState.Valid;
+                    track.data[newValue].value = (float)y;
+                    track.data[newValue].state = DataState.Valid;
                     NewValidData = true;
                 } catch( Exception ) {
                 }
@@ -560,19 +560,19 @@ namespace Diagram
                 // Every slot after the inserted one up to the old LastIndex is marked Invalid.
                 // Inserting at an earlier time therefore drops the later points of this track.
                 int i = newValue + 1;
-                if( i < dda.LastIndex ) {
-                    for( int j = i; j < dda.LastIndex; j++ ) {
-                        dda.data[j].state = DataState.Invalid;
+                if( i < track.LastIndex ) {
+                    for( int j = i; j < track.LastIndex; j++ ) {
+                        track.data[j].state = DataState.Invalid;
                     }
                 }
                 // LastIndex always ends up at the newest inserted slot, whether the time went
                 // forward or back.
-                dda.LastIndex = newValue;
+                track.LastIndex = newValue;
 
                 i = newValue - 1;
                 // Searches backwards for the previous Valid point. The search stops at slot 0 even
                 // when slot 0 is not valid.
-                while( i > 0 && dda.data[i].state != DataState.Valid ) {
+                while( i > 0 && track.data[i].state != DataState.Valid ) {
                     i--;
                 }
 
@@ -582,16 +582,16 @@ namespace Diagram
                     // When no earlier valid point exists, every slot before the new one takes the
                     // new value and is marked Interpolated. This gives a flat start instead of
                     // zeros. A valid slot 0 is the previous point of the linear fill below.
-                    if( i == 0 && dda.data[0].state != DataState.Valid ) {
-                        if( dda.data[0].state == DataState.Invalid && iDiff >= 1 ) {
+                    if( i == 0 && track.data[0].state != DataState.Valid ) {
+                        if( track.data[0].state == DataState.Invalid && iDiff >= 1 ) {
                             for( int j = 0; j < newValue; j++ ) {
-                                data = dda.data;
+                                data = track.data;
                                 data[j].value = data[newValue].value;
-                                dda.data[j].state = DataState.Interpolated;
+                                track.data[j].state = DataState.Interpolated;
                             }
                         }
                     } else if( iDiff > 1 ) {
-                        data = dda.data;
+                        data = track.data;
                         float dn = data[newValue].value;
                         // Linear fill between the previous valid point i and the new point.
                         // Example: slot 4 = 1.0 and slot 8 = 3.0 give diff = 0.5, so slots 5, 6
@@ -599,8 +599,8 @@ namespace Diagram
                         double diff = (dn - data[i].value) / iDiff;
                         double iStart = dn - newValue * diff;
                         for( int j = i + 1; j < newValue; j++ ) {
-                            dda.data[j].value = (float)(j * diff + iStart);
-                            dda.data[j].state = DataState.Interpolated;
+                            track.data[j].value = (float)(j * diff + iStart);
+                            track.data[j].state = DataState.Interpolated;
                         }
                     }
                 }
