@@ -78,8 +78,8 @@ namespace Diagram
             }
         }
 
-        public delegate void ValueChangedEventHandler( double d, [MarshalAs( UnmanagedType.U1)] bool primAxis );
-        public delegate void ScaleModeChangedEventHandler( ScaleMode m, [MarshalAs( UnmanagedType.U1)] bool primAxis );
+        public delegate void ValueChangedEventHandler( double d, bool primAxis );
+        public delegate void ScaleModeChangedEventHandler( ScaleMode m, bool primAxis );
         public delegate double ProcessDiagramPaintEventHandler( double x );
 
         /// <summary>Property provides access to resources in code</summary>
@@ -381,7 +381,6 @@ namespace Diagram
             }
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool CheckOutOfMemory()
         {
             // CurMemory is derived from the allocated slot count, not from the process.
@@ -801,7 +800,6 @@ namespace Diagram
         /// <param name="TemprangeDecimal"></param>
         /// <param name="StartDateTime"></param>
         /// <param name="unit"></param>
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool SaveData( string Filename, short TemprangeDecimal, DateTime StartDateTime, string unit )
         {
             StreamWriter sw = null;
@@ -876,7 +874,6 @@ namespace Diagram
             return true;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool LoadData( Stream stream, string unit )
         {
             // Existing data is dropped first, with a 0..10 view and live (Local) x scaling.
@@ -1550,7 +1547,7 @@ namespace Diagram
             base.Dispose( disposing );
         }
 
-        protected void SmartLine( Graphics g, int Index, [MarshalAs(UnmanagedType.U1)] bool primAxis )
+        protected void SmartLine( Graphics g, int Index, bool primAxis )
         {
             ProcessDiagramPaintEventHandler procDiagPaint;
             double ymin, iX, iY;
