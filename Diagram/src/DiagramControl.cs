@@ -2033,13 +2033,13 @@ namespace Diagram
                     this.scrollBarX.LargeChange = (int)(this.xDiff * scrollFactor);
                     this.scrollBarX.Value = (int)(this.xMin * scrollFactor);
 
-                    int maxXtmp = Math.Min( xLastStored, xMax );
-                    int tmpx = maxXtmp - this.xMin;
-                    double tmpy = tmpx * scrollFactor;
+                    int visibleEnd = Math.Min( xLastStored, xMax );
+                    int visibleSlots = visibleEnd - this.xMin;
+                    double visibleUnits = visibleSlots * scrollFactor;
                     // The arrow step is about one tenth of a control width worth of the visible
                     // stored data, at least 1.
-                    this.scrollBarX.SmallChange = (1 > ((int)(tmpy / this.Width * 10))) ? 1 :
-                        ((int)(tmpy / this.Width * 10));
+                    this.scrollBarX.SmallChange = (1 > ((int)(visibleUnits / this.Width * 10))) ? 1 :
+                        ((int)(visibleUnits / this.Width * 10));
                 }
             } catch( Exception ) {
             }
