@@ -547,18 +547,18 @@ namespace Diagram
             try {
                 // The slot is rounded the same way as in Add, so both methods map one time to the
                 // same slot.
-                int newValue = (int)(x / xResolution + 0.5) - ((Data)this.data).xOffs;
-                this.AllocMem( newValue );
+                int xNew = (int)(x / xResolution + 0.5) - ((Data)this.data).xOffs;
+                this.AllocMem( xNew );
                 try {
-                    track.data[newValue].value = (float)y;
-                    track.data[newValue].state = DataState.Valid;
+                    track.data[xNew].value = (float)y;
+                    track.data[xNew].state = DataState.Valid;
                     NewValidData = true;
                 } catch( Exception ) {
                 }
 
                 // Every slot after the inserted one up to the old LastIndex is marked Invalid.
                 // Inserting at an earlier time therefore drops the later points of this track.
-                int i = newValue + 1;
+                int i = xNew + 1;
                 if( i < track.LastIndex ) {
                     for( int j = i; j < track.LastIndex; j++ ) {
                         track.data[j].state = DataState.Invalid;
@@ -566,9 +566,9 @@ namespace Diagram
                 }
                 // LastIndex always ends up at the newest inserted slot, whether the time went
                 // forward or back.
-                track.LastIndex = newValue;
+                track.LastIndex = xNew;
 
-                i = newValue - 1;
+                i = xNew - 1;
                 // Searches backwards for the previous Valid point. The search stops at slot 0 even
                 // when slot 0 is not valid.
                 while( i > 0 && track.data[i].state != DataState.Valid ) {
@@ -577,27 +577,27 @@ namespace Diagram
 
                 if( i >= 0 ) {
                     DataPoint[] data;
-                    int iDiff = newValue - i;
+                    int iDiff = xNew - i;
                     // When no earlier valid point exists, every slot before the new one takes the
                     // new value and is marked Interpolated. This gives a flat start instead of
                     // zeros. A valid slot 0 is the previous point of the linear fill below.
                     if( i == 0 && track.data[0].state != DataState.Valid ) {
                         if( track.data[0].state == DataState.Invalid && iDiff >= 1 ) {
-                            for( int j = 0; j < newValue; j++ ) {
+                            for( int j = 0; j < xNew; j++ ) {
                                 data = track.data;
-                                data[j].value = data[newValue].value;
+                                data[j].value = data[xNew].value;
                                 track.data[j].state = DataState.Interpolated;
                             }
                         }
                     } else if( iDiff > 1 ) {
                         data = track.data;
-                        float dn = data[newValue].value;
+                        float dn = data[xNew].value;
                         // Linear fill between the previous valid point i and the new point.
                         // Example: slot 4 = 1.0 and slot 8 = 3.0 give diff = 0.5, so slots 5, 6
                         // and 7 get 1.5, 2.0 and 2.5.
                         double diff = (dn - data[i].value) / iDiff;
-                        double iStart = dn - newValue * diff;
-                        for( int j = i + 1; j < newValue; j++ ) {
+                        double iStart = dn - xNew * diff;
+                        for( int j = i + 1; j < xNew; j++ ) {
                             track.data[j].value = (float)(j * diff + iStart);
                             track.data[j].state = DataState.Interpolated;
                         }
@@ -606,19 +606,19 @@ namespace Diagram
 
                 // Unlike Add, Insert stores at once, so the stored and the current slot are the
                 // same.
-                this.xLastStored = newValue;
-                this.xLast = newValue;
+                this.xLastStored = xNew;
+                this.xLast = xNew;
 
                 if( xScaleMode == ScaleMode.Local ) {
-                    if( newValue > this.xRangeMax ) {
-                        this.xRangeMax = newValue;
-                        this.xRangeDiff = newValue - this.xRangeMin;
+                    if( xNew > this.xRangeMax ) {
+                        this.xRangeMax = xNew;
+                        this.xRangeDiff = xNew - this.xRangeMin;
                     }
                 }
 
                 // End-of-buffer handling matches Add. maxBufferSizeReached is set on every
                 // overflow, whatever the mode.
-                if( newValue > this.maxData ) {
+                if( xNew > this.maxData ) {
                     switch( this.memoryMode ) {
                         //end of buffer has been reached
                         case MemoryMode.Stop:
