@@ -193,10 +193,10 @@ namespace TelroTor
         private void InitializeGraphData(List<SeriesDescriptor> seriesDescriptors)
         {
             GraphData = new Dictionary<GraphName, TimeValuePoint[]>();
-            foreach (SeriesDescriptor der in seriesDescriptors)
+            foreach (SeriesDescriptor seriesDescriptor in seriesDescriptors)
             {
                 TimeValuePoint[] graphData = new TimeValuePoint[GraphDataLength];
-                GraphData.Add(der.Name, graphData);
+                GraphData.Add(seriesDescriptor.Name, graphData);
             }
         }
 
@@ -227,17 +227,17 @@ namespace TelroTor
                 deviceOptions.MeasurementDescriptors.Clear();
 
 
-                foreach (ComDescriptor compositeDescriptors in lines)
+                foreach (ComDescriptor comDescriptor in lines)
                 {
                     GraphOptions graphOptions = new GraphOptions();
                     graphOptions.Color = GraphOptions.GetColor();
-                    graphOptions.GraphName = compositeDescriptors.Name;
-                    graphOptions.PrimaryYAxis = compositeDescriptors.IsDefaultPrimaryYAxis;
-                    graphOptions.ShowInGraph = compositeDescriptors.DefaultShowInGraph;
-                    graphOptions.ShowInDisplay = compositeDescriptors.DefaultShowInDisplay;
+                    graphOptions.GraphName = comDescriptor.Name;
+                    graphOptions.PrimaryYAxis = comDescriptor.IsDefaultPrimaryYAxis;
+                    graphOptions.ShowInGraph = comDescriptor.DefaultShowInGraph;
+                    graphOptions.ShowInDisplay = comDescriptor.DefaultShowInDisplay;
 
 
-                    SeriesDescriptor newSeries = new SeriesDescriptor(this, compositeDescriptors, graphOptions);
+                    SeriesDescriptor newSeries = new SeriesDescriptor(this, comDescriptor, graphOptions);
 
                     newSeries.Burst.ID = burstPosition++;
                     SeriesDescriptors.Add(newSeries);
@@ -256,26 +256,26 @@ namespace TelroTor
                 int burstPosition = 0;
 
                 Dictionary<GraphName, GraphOptions> graphOptionsByName = new Dictionary<GraphName, GraphOptions>();
-                foreach (var graphOption in deviceOptions.MeasurementDescriptors)
+                foreach (var measurementDescriptor in deviceOptions.MeasurementDescriptors)
                 {
-                    var graphOptions = graphOption.GraphOptions;
+                    var graphOptions = measurementDescriptor.GraphOptions;
                     graphOptionsByName.Add(graphOptions.GraphName, graphOptions);
 
-                    var temperatureWindowInformation = graphOption.TemperatureWindowInformation;
+                    var temperatureWindowInformation = measurementDescriptor.TemperatureWindowInformation;
                     temperatureWindowInformations.Add(temperatureWindowInformation.Name, temperatureWindowInformation);
                 }
-                foreach (ComDescriptor compositeDescriptors in lines)
+                foreach (ComDescriptor comDescriptor in lines)
                 {
                     // A CSV series that has no saved options gets a new GraphOptions with only its
                     // name set.
-                    if (!graphOptionsByName.ContainsKey(compositeDescriptors.Name))
+                    if (!graphOptionsByName.ContainsKey(comDescriptor.Name))
                     {
                         GraphOptions graphOptions = new GraphOptions();
-                        graphOptions.GraphName = compositeDescriptors.Name;
-                        graphOptionsByName.Add(compositeDescriptors.Name, graphOptions);
+                        graphOptions.GraphName = comDescriptor.Name;
+                        graphOptionsByName.Add(comDescriptor.Name, graphOptions);
                     }
-                    GraphOptions option = graphOptionsByName[compositeDescriptors.Name];
-                    SeriesDescriptor newSeries = new SeriesDescriptor(this, compositeDescriptors, option);
+                    GraphOptions option = graphOptionsByName[comDescriptor.Name];
+                    SeriesDescriptor newSeries = new SeriesDescriptor(this, comDescriptor, option);
 
                     newSeries.Burst.ID = burstPosition++;
                     SeriesDescriptors.Add(newSeries);
@@ -437,10 +437,10 @@ namespace TelroTor
                     // stopwatch reading. For example, lastTime 10 ms, timeDiff 14 ms and 2
                     // buffered bursts give a 2 ms step, so the points land at 10 ms and 12 ms;
                     // the new burst follows at 14 ms.
-                    long oldTicks = (timeDiff - lastTime).Ticks / burstBufferIndex;
+                    long ticksStep = (timeDiff - lastTime).Ticks / burstBufferIndex;
                     for (int i = 0; i < burstBufferIndex; i++)
                     {
-                        var time = TimeSpan.FromTicks(lastTimeTicks + oldTicks * i);
+                        var time = TimeSpan.FromTicks(lastTimeTicks + ticksStep * i);
                         addBurstToGraphData(burstBuffer[i], time);
                     }
                     burstBufferIndex = 0;
@@ -544,8 +544,8 @@ namespace TelroTor
             try
             {
                 byte isOn = turnOn ? (byte)0x01 : (byte)0x00;
-                int burstOffset = CommunicationMode == CommunicationMode.Burst ? 0 : 1;
-                usbManager.WriteAndRead(new byte[] { 0x25, isOn }, burstOffset);
+                int answerLength = CommunicationMode == CommunicationMode.Burst ? 0 : 1;
+                usbManager.WriteAndRead(new byte[] { 0x25, isOn }, answerLength);
                 IsLaserOn = turnOn;
             }
             catch (System.IO.IOException e)
@@ -595,10 +595,10 @@ namespace TelroTor
                     var records = csv.GetRecords<TimeValuePoint>();
                     List<TimeValuePoint> recordList = new List<TimeValuePoint>(records);
                     int counter = 0;
-                    TimeValuePoint[] taarr = GraphData[serieData.Key];
+                    TimeValuePoint[] graphData = GraphData[serieData.Key];
                     foreach (var value in recordList)
                     {
-                        taarr[counter++] = value;
+                        graphData[counter++] = value;
                     }
                     graphDataPosition = counter;
 
