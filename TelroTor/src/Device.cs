@@ -144,7 +144,7 @@ namespace TelroTor
         private Stopwatch stopwatch = new Stopwatch();
 
         /// <summary>
-        /// ReadSerieDescriptors must run before InitializeGraphData, and the update flag must be
+        /// ReadSeriesDescriptors must run before InitializeGraphData, and the update flag must be
         /// set so the enabled list is built. GraphData only gets keys for series enabled at this
         /// point.
         /// </summary>
@@ -157,7 +157,7 @@ namespace TelroTor
             this.usbManager = usbManager;
             this.deviceOptions = deviceOptions;
             NeedToUpdateEnabledSeriesDescriptors = true;
-            ReadSerieDescriptors(deviceOptions);
+            ReadSeriesDescriptors(deviceOptions);
             InitializeGraphData(EnabledSeriesDescriptors);
 
             IsReading = false;
@@ -208,7 +208,7 @@ namespace TelroTor
         /// rebuilt and replace entry 0 of the saved device options. Otherwise the saved options are
         /// matched by name. Duplicate names throw from Dictionary.Add.
         /// </summary>
-        private void ReadSerieDescriptors(DeviceOptions deviceOptions)
+        private void ReadSeriesDescriptors(DeviceOptions deviceOptions)
         {
 
             SeriesDescriptors = new List<SeriesDescriptor>();
@@ -306,7 +306,7 @@ namespace TelroTor
                 IsOpen = usbManager.Open();
             }
 
-            TurnOffBurstIfNessessary();
+            TurnOffBurstIfNecessary();
 
             Thread thread = new Thread(ReadSynchronously);
             thread.IsBackground = true;
@@ -319,7 +319,7 @@ namespace TelroTor
         /// read returns 0. An IOException retries, for up to 3 attempts; after that it gives up
         /// without reporting.
         /// </summary>
-        private void TurnOffBurstIfNessessary()
+        private void TurnOffBurstIfNecessary()
         {
             for (int tryCount = 0; tryCount < 3; tryCount++)
             {
@@ -392,11 +392,11 @@ namespace TelroTor
 
         }
 
-        public void SubscriptToUsbManager(EventHandler<UsbManager.UsbEventArgs> OnWriteAndRead)
+        public void SubscribeToUsbManager(EventHandler<UsbManager.UsbEventArgs> OnWriteAndRead)
         {
             usbManager.OnWriteAndRead += OnWriteAndRead;
         }
-        public void UnsubscriptToUsbManager(EventHandler<UsbManager.UsbEventArgs> OnWriteAndRead)
+        public void UnsubscribeFromUsbManager(EventHandler<UsbManager.UsbEventArgs> OnWriteAndRead)
         {
             usbManager.OnWriteAndRead -= OnWriteAndRead;
         }
@@ -473,7 +473,7 @@ namespace TelroTor
         /// Signals the polling thread and spins for up to about 25 ms until it clears IsReading.
         /// Returns false on timeout, and in that case the thread may still be running.
         /// </summary>
-        private bool StopSyncronousReading()
+        private bool StopSynchronousReading()
         {
             KeepReading = false;
             DateTime time = DateTime.Now;
@@ -626,12 +626,12 @@ namespace TelroTor
 
         /// <summary>
         /// Async reading stops first, so the leftover burst bytes are drained by the synchronous
-        /// reads in TurnOffBurstIfNessessary.
+        /// reads in TurnOffBurstIfNecessary.
         /// </summary>
         private void StopBurstReading()
         {
             usbManager.StopAsyncReading();
-            TurnOffBurstIfNessessary();
+            TurnOffBurstIfNecessary();
             IsReading = false;
         }
 
@@ -783,7 +783,7 @@ namespace TelroTor
         {
             if (CommunicationMode == CommunicationMode.Standard)
             {
-                StopSyncronousReading();
+                StopSynchronousReading();
             }
             else if (CommunicationMode == CommunicationMode.Burst)
             {

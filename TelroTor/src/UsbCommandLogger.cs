@@ -17,7 +17,7 @@ namespace TelroTor
         public UsbCommandLogger(Device device)
         {
             this.device = device;
-            device.SubscriptToUsbManager(OnWriteAndRead);
+            device.SubscribeToUsbManager(OnWriteAndRead);
         }
 
         public void OnWriteAndRead(object sender, UsbManager.UsbEventArgs e)
@@ -76,7 +76,7 @@ namespace TelroTor
                 timer.Enabled = false;
 
             if (device != null)
-                device.UnsubscriptToUsbManager(OnWriteAndRead);
+                device.UnsubscribeFromUsbManager(OnWriteAndRead);
         }
     }
 
