@@ -385,23 +385,23 @@ namespace TelroTor
 
             // Sub-codes 0x15–0x17 are not requested. 0x18/0x19 are the fail-safe values, 0x1A/0x1B
             // the ranges and 0x1C/0x1D the active flags.
-            byte[] faiSafeMinValue = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x18, 255, 255 }, 2);
-            output.Analog.FailSafeMinValue = ByteUtil.BytesToDecimal(faiSafeMinValue);
+            byte[] failSafeValue = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x18, 255, 255 }, 2);
+            output.Analog.FailSafeMinValue = ByteUtil.BytesToDecimal(failSafeValue);
 
-            faiSafeMinValue = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x19, 255, 255 }, 2);
-            output.Analog.FailSafeMaxValue = ByteUtil.BytesToDecimal(faiSafeMinValue);
+            failSafeValue = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x19, 255, 255 }, 2);
+            output.Analog.FailSafeMaxValue = ByteUtil.BytesToDecimal(failSafeValue);
 
-            byte[] faiSafeMinRange = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1A, 255, 255 }, 2);
-            output.Analog.FailSafeMinRange = ByteUtil.BytesToTemperature(faiSafeMinRange);
+            byte[] failSafeMinRange = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1A, 255, 255 }, 2);
+            output.Analog.FailSafeMinRange = ByteUtil.BytesToTemperature(failSafeMinRange);
 
-            byte[] faiSafeMaxRange = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1B, 255, 255 }, 2);
-            output.Analog.FailSafeMaxRange = ByteUtil.BytesToTemperature(faiSafeMaxRange);
+            byte[] failSafeMaxRange = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1B, 255, 255 }, 2);
+            output.Analog.FailSafeMaxRange = ByteUtil.BytesToTemperature(failSafeMaxRange);
 
-            byte[] faiSafeMinActive = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1C, 255, 255 }, 2);
-            output.Analog.FailSafeMinActive = ByteUtil.BytesToBool(faiSafeMinActive);
+            byte[] failSafeMinActive = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1C, 255, 255 }, 2);
+            output.Analog.FailSafeMinActive = ByteUtil.BytesToBool(failSafeMinActive);
 
-            byte[] faiSafeMaxActive = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1D, 255, 255 }, 2);
-            output.Analog.FailSafeMaxActive = ByteUtil.BytesToBool(faiSafeMaxActive);
+            byte[] failSafeMaxActive = usbManager.WriteAndRead(new byte[] { 0x11, output.index, 0x1D, 255, 255 }, 2);
+            output.Analog.FailSafeMaxActive = ByteUtil.BytesToBool(failSafeMaxActive);
         }
 
         /// <summary>
