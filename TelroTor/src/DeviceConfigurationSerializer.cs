@@ -53,7 +53,7 @@ namespace TelroTor {
             // The user set and the distributor set share field names and differ only in the key
             // prefix, so each prefix must match the one its loader compares against.
             SaveFieldCalibration(writer, deviceConfiguration.UserFieldCalibration);
-            SaveDistiFiledCalibration(writer, deviceConfiguration.DistiFieldCalibration);
+            SaveDistiFieldCalibration(writer, deviceConfiguration.DistiFieldCalibration);
 
             Thread.CurrentThread.CurrentCulture = oldInfo;
         }
@@ -62,7 +62,7 @@ namespace TelroTor {
         /// The Top and Bottom values are stored under the WB and NB key names. The loader uses the
         /// same names, so renaming a key on one side alone drops that value on load.
         /// </summary>
-        private static void SaveDistiFiledCalibration(StreamWriter writer, FieldCalibration fieldCalibration) {
+        private static void SaveDistiFieldCalibration(StreamWriter writer, FieldCalibration fieldCalibration) {
             String header = "DistiFieldCalibration_";
             writer.WriteLine(header + "RatioOffset=" + fieldCalibration.RatioOffset);
             writer.WriteLine(header + "RatioGain=" + fieldCalibration.RatioGain);
