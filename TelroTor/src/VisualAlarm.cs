@@ -136,20 +136,18 @@ namespace TelroTor
             return Equals(obj as VisualAlarmEntry);
         }
         // Hash code
-        const int _hashValue = unchecked((int)2166136261);
-        const int _multA = 16777619;
         public override int GetHashCode()
         {
 
-            int hash = _hashValue;
-            hash = (hash * _multA) ^ Index;
-            hash = (hash * _multA) ^ (int)LED;
+            int hash = HashUtil.HashingBase;
+            hash = (hash * HashUtil.HashingMultiplier) ^ Index;
+            hash = (hash * HashUtil.HashingMultiplier) ^ (int)LED;
             // Ranges are scaled by 10 and truncated, so values within one decimal place hash the
             // same. For example, 25.34 and 25.38 both give 253. This stays consistent with Equals,
             // which compares the exact value. A range beyond about ±214748364 overflows the int
             // cast and throws.
-            hash = (hash * _multA) ^ (int)(MinRange * 10);
-            hash = (hash * _multA) ^ (int)(MaxRange * 10);
+            hash = (hash * HashUtil.HashingMultiplier) ^ (int)(MinRange * 10);
+            hash = (hash * HashUtil.HashingMultiplier) ^ (int)(MaxRange * 10);
 
             return hash;
         }
