@@ -112,9 +112,9 @@ namespace TelroTor
 
         internal string GetFullName()
         {
-            string out_ = "" + DeviceType;
-            out_ = out_ + "_" + Name;
-            return out_;
+            string fullName = "" + DeviceType;
+            fullName = fullName + "_" + Name;
+            return fullName;
         }
     }
 }
