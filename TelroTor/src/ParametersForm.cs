@@ -178,8 +178,8 @@ namespace TelroTor
 
             // Both limits go through the same conversion as the values shown, so in Fahrenheit
             // mode the bounds match what the user sees and types, not the Celsius model range.
-            decimal min = (decimal)(double)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.minTemp, fahrenheit);
-            decimal max = (decimal)(double)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.maxTemp, fahrenheit);
+            decimal min = (decimal)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.minTemp, fahrenheit);
+            decimal max = (decimal)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.maxTemp, fahrenheit);
 
             this.HoldThresholdNumericUpDown.Minimum = min;
             this.HoldThresholdNumericUpDown.Maximum = max;
@@ -241,7 +241,7 @@ namespace TelroTor
 
             FormUtil.SetNumericUpDown(FixedTRatioValueNumericUpDown, deviceConfiguration.MaxAttenuationFixedValue);
             
-            FormUtil.SetNumericUpDown(MultiDropNumericUpDown, (decimal)deviceConfiguration.MultiDropAddress);
+            FormUtil.SetNumericUpDown(MultiDropNumericUpDown, deviceConfiguration.MultiDropAddress);
  
             // Selection by index assumes that each enum's integer value equals its position in the
             // bound list. Enum values that are not contiguous and zero-based would select the
