@@ -153,7 +153,7 @@ namespace TelroTor
             // Write hold time section
             //
 
-            Decimal holdTime = this.holdInfiniteTimeCheckBox.Checked ? 65 : this.holdtimeNumericUpDown.Value;
+            Decimal holdTime = this.holdInfiniteTimeCheckBox.Checked ? DeviceConfiguration.INFINITE_HOLD_TIME : this.holdtimeNumericUpDown.Value;
 
             if (holdTime != this.deviceConfiguration.HoldTime)
             {
