@@ -237,17 +237,17 @@ namespace TelroTor
             // Write smart averaging threshold section
             //
 
-            Decimal threshold2 = FahrenheitConverterUtil.FromFahrenheitDifference(SmartAveragingThresholdNumericUpDown.Value, fahrenheit);
+            Decimal smartAveragingThreshold = FahrenheitConverterUtil.FromFahrenheitDifference(SmartAveragingThresholdNumericUpDown.Value, fahrenheit);
 
-            if (this.deviceConfiguration.SmartAveragingThreshold != threshold2)
+            if (this.deviceConfiguration.SmartAveragingThreshold != smartAveragingThreshold)
             {
-                Byte[] writeto = ByteUtil.DecimalToBytes(threshold2, 10);
+                Byte[] writeto = ByteUtil.DecimalToBytes(smartAveragingThreshold, 10);
                 byte[] result = this.usbManager.WriteAndRead(new byte[] { 6, 2, writeto[0], writeto[1] }, 2);
                 if ((result[0] != writeto[0]) || (result[1] != writeto[1]))
                 {
                     throw new IOException();
                 }
-                this.deviceConfiguration.SmartAveragingThreshold = threshold2;
+                this.deviceConfiguration.SmartAveragingThreshold = smartAveragingThreshold;
             }
         }
 

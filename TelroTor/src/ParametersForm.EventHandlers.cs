@@ -171,12 +171,12 @@ namespace TelroTor
             // already in progress stays marked. Refilling the entries for the new source must not
             // trigger Apply on each entry; the single Control_ValueChanged call afterwards handles
             // the change once.
-            bool tmp = isFillingDialog;
+            bool oldIsFillingDialog = isFillingDialog;
             isFillingDialog = true;
             Source source = (Source)this.VisualAlarmRangesSourceComboBox.SelectedItem;
             FillAlarmEntries(this.deviceConfiguration.VisualAlarm, source);
 
-            isFillingDialog = tmp;
+            isFillingDialog = oldIsFillingDialog;
             Control_ValueChanged(sender, e);
         }
 
