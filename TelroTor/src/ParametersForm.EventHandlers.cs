@@ -12,7 +12,6 @@ namespace TelroTor
         private void CancelButton_Click(object sender, EventArgs e)
         {
             Close();
-            return;
         }
 
         private void SaveConfigButton_Click(object sender, EventArgs e)
@@ -72,7 +71,6 @@ namespace TelroTor
             // ticks no longer update this form's text boxes once it is closing.
             parent.LastParameterFormPageOpened = this.ParameterTabControl.SelectedIndex;
             TemperatureUpdateTimer.Enabled = false;
-            return;
         }
 
         private void VisualAlarmMinRangeNumericUpDown_ValueChanged(object sender, EventArgs e)
@@ -304,8 +302,7 @@ namespace TelroTor
 
         private void numericUpDown_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char numPoints = e.KeyChar;
-            if (numPoints.Equals('.') || e.KeyChar.Equals(','))
+            if (e.KeyChar.Equals('.') || e.KeyChar.Equals(','))
             {
                 // Both '.' and ',' are replaced with the current culture's decimal separator, so
                 // either key enters a decimal point.
