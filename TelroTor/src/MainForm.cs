@@ -1110,7 +1110,7 @@ namespace TelroTor {
             diagramSplitContainer.Panel1Collapsed = !showDiagram;
         }
 
-        private void toolStripMenuItem9_Click(object sender, EventArgs e) {
+        private void diagramToolStripContextItem_Click(object sender, EventArgs e) {
             ShowDiagram(diagramToolStripContextItem.Checked);
         }
 
@@ -1706,7 +1706,7 @@ namespace TelroTor {
             this.diagramToolStripContextItem.CheckOnClick = true;
             this.diagramToolStripContextItem.Name = "diagramToolStripContextItem";
             resources.ApplyResources(this.diagramToolStripContextItem, "diagramToolStripContextItem");
-            this.diagramToolStripContextItem.Click += new System.EventHandler(this.toolStripMenuItem9_Click);
+            this.diagramToolStripContextItem.Click += new System.EventHandler(this.diagramToolStripContextItem_Click);
             // 
             // alwaysOnTopToopStripContextItem
             // 
