@@ -671,13 +671,13 @@ namespace TelroTor {
 
         private void ShowGraphOptions() {
             new GraphOptionsForm(state, state.DeviceManager.ConnectedDevices, this).ShowDialog();
-            GraphRefreshTimer.Enabled = HasAtLeastOnActiveGraph(state.DeviceManager.ConnectedDevices);
+            GraphRefreshTimer.Enabled = HasAtLeastOneActiveGraph(state.DeviceManager.ConnectedDevices);
             if (GraphRefreshTimer.Enabled) {
                 SetYAxisBoundariesAndUnits(state.DeviceManager.ConnectedDevices);
             }
         }
 
-        private bool HasAtLeastOnActiveGraph(List<Device> devices) {
+        private bool HasAtLeastOneActiveGraph(List<Device> devices) {
             foreach (var device in state.DeviceManager.ConnectedDevices) {
                 foreach (var seriesDescriptor in device.EnabledSeriesDescriptors) {
                     if (seriesDescriptor.ShowInGraph) {
