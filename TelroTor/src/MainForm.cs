@@ -1383,8 +1383,8 @@ namespace TelroTor {
                 } else {
                     firmwarePath = "";
                 }
-            } catch (Exception ex2) {
-                state.ShowError(ex2);
+            } catch (Exception ex) {
+                state.ShowError(ex);
                 return;
             }
             string localFirmwarePath = Path.GetFileName(firmwarePath);
@@ -1394,8 +1394,8 @@ namespace TelroTor {
                     MessageBox.Show(string.Format(Strings.ERROR_FileNotFound, localFirmwarePath));
                     return;
                 }
-            } catch (Exception ex3) {
-                state.ShowError(ex3);
+            } catch (Exception ex) {
+                state.ShowError(ex);
                 return;
             }
             var selectedDevice = state.DeviceManager.SelectedDevice;
