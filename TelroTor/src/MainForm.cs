@@ -1291,8 +1291,8 @@ namespace TelroTor {
 
         private void burstModeToolStripMenuItem_Click(object sender, EventArgs e) {
             if (state.DeviceManager.HasDeviceSelected) {
-                var dR = new BurstStringForm(state, state.DeviceManager.SelectedDevice).ShowDialog();
-                if (dR == DialogResult.OK) {
+                var dialogResult = new BurstStringForm(state, state.DeviceManager.SelectedDevice).ShowDialog();
+                if (dialogResult == DialogResult.OK) {
                     Start();
                 }
             }
