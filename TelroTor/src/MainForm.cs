@@ -601,9 +601,9 @@ namespace TelroTor {
                 foreach (Device device in state.DeviceManager.ConnectedDevices) {
                     var devicePosition = device.GraphDataPosition;
                     logger.Info("DevicePosition " + devicePosition.ToString());
-                    foreach (SeriesDescriptor serie in device.EnabledSeriesDescriptors) {
-                        var needFahrenheitConvert = NeedFahrenheitConvert(serie);
-                        var graphData = device.GraphData[serie.Name];
+                    foreach (SeriesDescriptor seriesDescriptor in device.EnabledSeriesDescriptors) {
+                        var needFahrenheitConvert = NeedFahrenheitConvert(seriesDescriptor);
+                        var graphData = device.GraphData[seriesDescriptor.Name];
                         // The device's buffer is a ring: past its end the new points continue at 0.
                         for (int i = graphDataPositions[device.Name]; i != devicePosition; i = (i + 1) % graphData.Length) {
                             var p = graphData[i];
@@ -619,7 +619,7 @@ namespace TelroTor {
                                 temperature = p.value;
                             }
 
-                            diagramControl1.Insert(serie.GraphID, time, temperature);
+                            diagramControl1.Insert(seriesDescriptor.GraphID, time, temperature);
                         }
                     }
                     graphDataPositions[device.Name] = devicePosition;
@@ -812,12 +812,12 @@ namespace TelroTor {
             try {
                 foreach (Device device in state.DeviceManager.ConnectedDevices) {
                     var devicePosition = device.GraphDataPosition;
-                    foreach (SeriesDescriptor serieDescriptor in device.EnabledSeriesDescriptors) {
-                        if (devicePosition > 0 && serieDescriptor.ShowInDisplay) {
-                            String unit = serieDescriptor.Unit(state.Preferences.Fahrenheit);
-                            var tempToSet = device.CurrentValue(serieDescriptor);
+                    foreach (SeriesDescriptor seriesDescriptor in device.EnabledSeriesDescriptors) {
+                        if (devicePosition > 0 && seriesDescriptor.ShowInDisplay) {
+                            String unit = seriesDescriptor.Unit(state.Preferences.Fahrenheit);
+                            var tempToSet = device.CurrentValue(seriesDescriptor);
                             tempToSet = unit == "°F" ? ConvertUtil.CelsiusToFahrenheit(tempToSet) : tempToSet;
-                            NameToLabel[serieDescriptor.FullName].Text = FormUtil.FormatDouble(tempToSet) + unit;
+                            NameToLabel[seriesDescriptor.FullName].Text = FormUtil.FormatDouble(tempToSet) + unit;
                         }
                     }
                 }
