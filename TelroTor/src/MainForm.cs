@@ -238,8 +238,8 @@ namespace TelroTor {
                     l.DoubleClick += (sender, e) => {
                         OpenTemperatureWindow(device, seriesDescriptor, sender);
                     };
-                    float l1 = l.Height / 2.0f;
-                    l.Font = new Font("Microsoft Sans Serif", l1, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    float fontSize = l.Height / 2.0f;
+                    l.Font = new Font("Microsoft Sans Serif", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
                     g.Name = seriesDescriptor.FullName;
                     String temp = ResourceEnumConverter.ConvertToString(seriesDescriptor.Name);
@@ -285,8 +285,8 @@ namespace TelroTor {
                     l.BackColor = Color.Transparent;
                     l.BorderStyle = BorderStyle.None;
                     l.DoubleClick += (sender, e) => OpenTemperatureWindow(device, seriesDescriptor, sender);
-                    float l1 = l.Height / 2.0f;
-                    l.Font = new Font("Microsoft Sans Serif", l1, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    float fontSize = l.Height / 2.0f;
+                    l.Font = new Font("Microsoft Sans Serif", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
                     g.Name = seriesDescriptor.FullName;
                     string temp = seriesDescriptor.GetStringName();
