@@ -911,7 +911,7 @@ namespace TelroTor {
                 Device device = state.DeviceManager.SelectedDevice;
                 ComportToolStripStatusLabel.Text = device.PortName + ":" + (device.IsOpen ? Strings.Open : Strings.Closed);
                 DeviceToolStripStatusLabel.Text = device.DeviceInfo.DeviceType + " #" + device.DeviceInfo.SerialNumber + ": " + ResourceEnumConverter.ConvertToString(device.DeviceState);
-                double memcountPerDataPoint = diagramControl1.MaxData == 0 ? 80 : (double)diagramControl1.MaxMemory / (double)diagramControl1.MaxData;
+                double memcountPerDataPoint = diagramControl1.MaxData == 0 ? 80 : (double)diagramControl1.MaxMemory / diagramControl1.MaxData;
                 double memcount = (diagramControl1.XRangeMax - diagramControl1.XRangeMin) * memcountPerDataPoint / MB;
                 MemoryToolStripStatusLabel.Text = memcount.ToString("0.0") + "Mb/" + (diagramControl1.MaxMemory / (double)MB).ToString("0.0") + "Mb";
             }
