@@ -168,8 +168,8 @@ namespace TelroTor
             decimal min = 0, max = 100;
             if (source != Source.Attenuation && source != Source.TempHead && source != Source.TempBox)
             {
-                min = (decimal)(double)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.minTemp, fahrenheit);
-                max = (decimal)(double)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.maxTemp, fahrenheit);
+                min = (decimal)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.minTemp, fahrenheit);
+                max = (decimal)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.maxTemp, fahrenheit);
             }
             foreach (NumericUpDown temperature in new[] { TminNumericUpDown, TmaxNumericUpDown, FailSafeMinRangeNumericUpDown, FailSafeMaxRangeNumericUpDown })
             {

@@ -226,8 +226,8 @@ namespace TelroTor
             }
             else
             {
-                this.ThresholdNumericUpDown.Minimum = (decimal)(double)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.minTemp, fahrenheit);
-                this.ThresholdNumericUpDown.Maximum = (decimal)(double)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.maxTemp, fahrenheit);
+                this.ThresholdNumericUpDown.Minimum = (decimal)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.minTemp, fahrenheit);
+                this.ThresholdNumericUpDown.Maximum = (decimal)ConvertUtil.ConvertTemperature(deviceInfo.ModelInfo.maxTemp, fahrenheit);
             }
             this.HysteresisNumericUpDown.Minimum = 0;
             this.HysteresisNumericUpDown.Maximum = 1000;
