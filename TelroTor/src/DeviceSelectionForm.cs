@@ -113,13 +113,13 @@ namespace TelroTor {
         }
 
         private void RefreshButton_Click(object sender, EventArgs e) {
-            Refresh();
+            RefreshDevices();
         }
 
         /// <summary>
         /// Reloads the available devices and selects the first one.
         /// </summary>
-        private void Refresh() {
+        private void RefreshDevices() {
             // The same scan as on load, but run on the UI thread, so the form blocks until it
             // finishes.
             var devices = state.DeviceManager.GetDevices(true).Values.ToList();
