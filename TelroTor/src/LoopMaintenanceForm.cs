@@ -33,16 +33,16 @@ namespace TelroTor
         private void Apply()
         {
             var output1Low = ByteUtil.DecimalToBytes(Output1NumericUpDown.Value, 10);
-            var encoderWorkaround1 = usbManager.WriteAndRead(new byte[] { 0x8f, 0x00, output1Low[0], output1Low[1] }, 2);
+            var reply1 = usbManager.WriteAndRead(new byte[] { 0x8f, 0x00, output1Low[0], output1Low[1] }, 2);
             // The reply must match the two bytes just sent. Otherwise IOException is thrown and
             // output 2 is never written.
-            if (!output1Low.SequenceEqual(encoderWorkaround1))
+            if (!output1Low.SequenceEqual(reply1))
                 throw new IOException();
 
             var output2Low = ByteUtil.DecimalToBytes(Output2NumericUpDown.Value, 10);
-            var encoderWorkaround2 = usbManager.WriteAndRead(new byte[] { 0x8f, 0x01, output2Low[0], output2Low[1] }, 2);
+            var reply2 = usbManager.WriteAndRead(new byte[] { 0x8f, 0x01, output2Low[0], output2Low[1] }, 2);
 
-            if (!output2Low.SequenceEqual(encoderWorkaround2))
+            if (!output2Low.SequenceEqual(reply2))
                 throw new IOException();
         }
 
