@@ -1049,8 +1049,8 @@ namespace TelroTor {
         private void ShowToolBarCaptions(bool showToolBarCaptions) {
             state.Preferences.UI.ShowToolBarCaptions = showToolBarCaptions;
             foreach (object o in SecondaryToolStrip.Items) {
-                if (o is ToolStripButton tsd) {
-                    tsd.DisplayStyle = showToolBarCaptions ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+                if (o is ToolStripButton button) {
+                    button.DisplayStyle = showToolBarCaptions ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
                 }
             }
         }
