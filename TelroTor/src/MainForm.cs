@@ -1312,8 +1312,8 @@ namespace TelroTor {
                     var devicePos = device.GraphDataPosition;
                     var data = kvp.Value;
                     for (int i = devicePos; i < data.Length; i++) {
-                        var temp = data[i];
-                        if (temp == null) {
+                        var point = data[i];
+                        if (point == null) {
                             break;
                         }
                         dataWriter.WriteLine(data[i].ToString());
