@@ -242,11 +242,11 @@ namespace TelroTor {
                     l.Font = new Font("Microsoft Sans Serif", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
                     g.Name = seriesDescriptor.FullName;
-                    String temp = ResourceEnumConverter.ConvertToString(seriesDescriptor.Name);
+                    String caption = ResourceEnumConverter.ConvertToString(seriesDescriptor.Name);
                     if (seriesDescriptor.Name == GraphName.TProc) {
-                        temp += " (" + ResourceEnumConverter.ConvertToString(device.DeviceConfiguration.ProcessSource) + ")";
+                        caption += " (" + ResourceEnumConverter.ConvertToString(device.DeviceConfiguration.ProcessSource) + ")";
                     }
-                    g.Text = temp;
+                    g.Text = caption;
 
                     g.Location = new Point(index++ * elementSize.Width, 0);
                     g.Size = new Size(elementSize.Width + 5, elementSize.Height);
@@ -289,17 +289,17 @@ namespace TelroTor {
                     l.Font = new Font("Microsoft Sans Serif", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
                     g.Name = seriesDescriptor.FullName;
-                    string temp = seriesDescriptor.GetStringName();
-                    if (temp == "TProc") {
-                        temp += " (" + ResourceEnumConverter.ConvertToString(device.DeviceConfiguration.ProcessSource) + ")";
+                    string caption = seriesDescriptor.GetStringName();
+                    if (caption == "TProc") {
+                        caption += " (" + ResourceEnumConverter.ConvertToString(device.DeviceConfiguration.ProcessSource) + ")";
                     }
-                    if (temp == "TWB") {
-                        temp = "T1";
+                    if (caption == "TWB") {
+                        caption = "T1";
                     }
-                    if (temp == "TNB") {
-                        temp = "T2";
+                    if (caption == "TNB") {
+                        caption = "T2";
                     }
-                    g.Text = temp;
+                    g.Text = caption;
 
                     g.Location = new Point(5, 5 + index++ * elementSize.Height);
                     g.Size = new Size(elementSize.Width - 20, elementSize.Height - 10);
