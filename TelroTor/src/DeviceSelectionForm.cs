@@ -78,7 +78,7 @@ namespace TelroTor {
                     r.Cells[SerialColumn.Index].Value = d.DeviceInfo.SerialNumber;
                     r.Cells[ComportColumn.Index].Value = d.PortName;
                     // The baud rate shown is a fixed value, not read from the device.
-                    r.Cells[BaudrateColumn.Index].Value = 921600;
+                    r.Cells[BaudrateColumn.Index].Value = UsbManager.BaudRate;
                     // A reading exists only once at least one sample has arrived. The latest one
                     // sits at GraphDataPosition - 1.
                     if (d.GraphDataPosition > 0) {
